@@ -22,7 +22,6 @@ namespace Obrotro.Msam.AccessObjects
 	internal delegate void EAParameterAddedDelegate(Obrotro.Msam.AccessObjects.EAParameterImpl child);
 	internal delegate void EAParameterAssignmentAddedDelegate(Obrotro.Msam.AccessObjects.EAParameterAssignmentImpl child);
 	internal delegate void EAParameterItemAddedDelegate(Obrotro.Msam.AccessObjects.EAParameterItemImpl child);
-	internal delegate void EAParameterPromptAddedDelegate(Obrotro.Msam.AccessObjects.EAParameterPromptImpl child);
 	internal delegate void EAPrerequisiteAddedDelegate(Obrotro.Msam.AccessObjects.EAPrerequisiteImpl child);
 	internal delegate void EAPrerequisiteItemAddedDelegate(Obrotro.Msam.AccessObjects.EAPrerequisiteItemImpl child);
 	internal delegate void EAPrerequisiteItemCaseAssignmentAddedDelegate(Obrotro.Msam.AccessObjects.EAPrerequisiteItemCaseAssignmentImpl child);

@@ -4,7 +4,6 @@ using System.Data.SqlClient;
 using System.Security.Principal;
 using System.Security.Permissions;
 using Obrotro.AccessObjects;
-using Obrotro.AccessObjects.Attributes;
 
 using AOUtil = Obrotro.AccessObjects.Util;
 

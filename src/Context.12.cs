@@ -192,7 +192,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 			}
 			public LicenseCollection GetAll() {
-				System.Data.SqlClient.SqlConnection connection = _context.Connection;
+				System.Data.SqlClient.SqlConnection connection = _context.SqlConnection;
 				// The connection is opened only if it was closed on entry, and the finally block
 				// closes it only in that case. A caller that already holds it open, for example
 				// inside a transaction, keeps it open.
@@ -227,7 +227,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 			}
 			public global::Obrotro.Msam.AccessObjects.ILicense GetByPrimaryKey(System.Guid ID) {
-				System.Data.SqlClient.SqlConnection connection = _context.Connection;
+				System.Data.SqlClient.SqlConnection connection = _context.SqlConnection;
 				bool open = (connection.State == System.Data.ConnectionState.Open);
 				if ((open == false)) {
 					connection.Open();
@@ -371,7 +371,7 @@ namespace Obrotro.Msam.AccessObjects
 			}
 
 			public LicenseHoldingServerCollection GetAll() {
-				global::System.Data.SqlClient.SqlConnection connection = _context.Connection;
+				global::System.Data.SqlClient.SqlConnection connection = _context.SqlConnection;
 				bool open = (connection.State == System.Data.ConnectionState.Open);
 				if ((open == false)) {
 					connection.Open();
@@ -401,7 +401,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 			}
 			public global::Obrotro.Msam.AccessObjects.ILicenseHoldingServer GetByPrimaryKey(System.Guid ID) {
-				global::System.Data.SqlClient.SqlConnection connection = _context.Connection;
+				global::System.Data.SqlClient.SqlConnection connection = _context.SqlConnection;
 				bool open = (connection.State == System.Data.ConnectionState.Open);
 				if ((open == false)) {
 					connection.Open();
@@ -427,7 +427,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 			}
 			public global::Obrotro.Msam.AccessObjects.ILicenseHoldingServer GetSingleByMasterSessionID(string MasterSessionID) {
-				System.Data.SqlClient.SqlConnection connection = _context.Connection;
+				System.Data.SqlClient.SqlConnection connection = _context.SqlConnection;
 				bool open = (connection.State == System.Data.ConnectionState.Open);
 				if ((open == false)) {
 					connection.Open();
@@ -459,7 +459,7 @@ namespace Obrotro.Msam.AccessObjects
             /// this ServerID are not included.
             /// </summary>
             public LicenseHoldingServerCollection GetByServerID(System.Guid ServerID) {
-				System.Data.SqlClient.SqlConnection connection = _context.Connection;
+				System.Data.SqlClient.SqlConnection connection = _context.SqlConnection;
 				bool open = (connection.State == System.Data.ConnectionState.Open);
 				if ((open == false)) {
 					connection.Open();
@@ -601,7 +601,7 @@ namespace Obrotro.Msam.AccessObjects
 			}
 
 			public LicensePendingReleaseCollection GetAll() {
-				global::System.Data.SqlClient.SqlConnection connection = _context.Connection;
+				global::System.Data.SqlClient.SqlConnection connection = _context.SqlConnection;
 				bool open = (connection.State == System.Data.ConnectionState.Open);
 				if ((open == false)) {
 					connection.Open();
@@ -631,7 +631,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 			}
 			public global::Obrotro.Msam.AccessObjects.ILicensePendingRelease GetByPrimaryKey(System.Guid ID) {
-				global::System.Data.SqlClient.SqlConnection connection = _context.Connection;
+				global::System.Data.SqlClient.SqlConnection connection = _context.SqlConnection;
 				bool open = (connection.State == System.Data.ConnectionState.Open);
 				if ((open == false)) {
 					connection.Open();
@@ -662,7 +662,7 @@ namespace Obrotro.Msam.AccessObjects
             /// empty collection.
             /// </summary>
             public LicensePendingReleaseCollection GetByServerID(System.Guid ServerID) {
-				System.Data.SqlClient.SqlConnection connection = _context.Connection;
+				System.Data.SqlClient.SqlConnection connection = _context.SqlConnection;
 				bool open = (connection.State == System.Data.ConnectionState.Open);
 				if ((open == false)) {
 					connection.Open();

@@ -3,8 +3,6 @@ using System.Data;
 using System.Data.SqlClient;
 
 using Obrotro.AccessObjects;
-using Obrotro.AccessObjects.Attributes;
-using Obrotro.AccessObjects.Sql;
 
 namespace Obrotro.Msam.AccessObjects
 {

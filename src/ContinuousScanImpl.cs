@@ -6,32 +6,6 @@ using Obrotro.AccessObjects;
 namespace Obrotro.Msam.AccessObjects
 {
     /// <summary>
-	/// Declares the C# Partial class interface to the generated IContinuousScan interface.
-	/// Developers will use this interface to access ContinuousScan objects.
-    /// </summary>
-	public partial interface IContinuousScan {
-        #region IDBEntity properties
-
-        // These next properties are (for all clients) read only properties that indicate
-        // the state of the object in memory relative to the persistent database.
-		bool IsDirty {
-			get;
-		}
-		
-		bool IsNew {
-			get;
-		}
-		
-		bool IsDeleted {
-			get;
-		}
-		
-		void Delete(bool recursive);
-		
-		#endregion
-	}
-
-    /// <summary>
     /// <para>Represents a record in the ContinuousScan table.</para>
 	///
 	/// <para>Objects of this class can be constructed directly into memory for

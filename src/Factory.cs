@@ -1,5 +1,4 @@
 using System;
-using AccessObjectsRuntime;
 
 namespace Obrotro.Msam.AccessObjects
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using Obrotro.AccessObjects;
-using AccessObjectsRuntime;
 
 namespace Obrotro.Msam.AccessObjects
 {

@@ -5,7 +5,6 @@ namespace Obrotro.Msam.AccessObjects
 	/// <summary>
 	/// Raised after a file type association is inserted into a collection.
 	/// </summary>
-	internal delegate void FileTypeAssociationAddedDelegate(FileTypeAssociationImpl child);
 
 	/// <summary>
 	/// Summary description for FileTypeAssociationCollection.

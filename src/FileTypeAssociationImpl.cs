@@ -4,7 +4,6 @@ using System.Collections;
 using System.Security.Cryptography.X509Certificates;
 using Obrotro.AccessObjects;
 using Obrotro.AccessObjects.Interfaces;
-using Obrotro.Msam.Provider;
 using Obrotro.ManagementInfrastructure.Agent;
 
 namespace Obrotro.Msam.AccessObjects

@@ -3,12 +3,6 @@ using System;
 namespace Obrotro.Msam.AccessObjects
 {
 	/// <summary>
-	/// Public delegate raised after a cluster configuration is inserted. The Added event that uses
-	/// it is internal.
-	/// </summary>
-	public delegate void GatewayClusterConfigurationAddedDelegate(GatewayClusterConfigurationImpl child);
-
-	/// <summary>
 	/// Summary description for GatewayClusterConfigurationCollection.
 	/// </summary>
 	public class GatewayClusterConfigurationCollection : Obrotro.AccessObjects.SortedCollectionBase

@@ -8,7 +8,7 @@ namespace Obrotro.Msam.AccessObjects
 	/// Scan rule entity. The checksum, effective date and the three registry fields may each be
 	/// NULL, which is reported by their IsNull flags.
 	/// </summary>
-	public interface IContinuousScan
+	public partial interface IContinuousScan
 	{
 		//---------------------------------
 		// Public Properties
