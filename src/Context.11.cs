@@ -5,7 +5,6 @@ using System.Security.Principal;
 using System.Security.Permissions;
 using Obrotro.AccessObjects;
 
-using AOUtil = Obrotro.AccessObjects.Util;
 
 namespace Obrotro.Msam.AccessObjects 
 {

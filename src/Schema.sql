@@ -309,11 +309,11 @@ CREATE PROCEDURE ctx_S_112 AS SELECT ID, Name, Timestamp FROM EAPackageGrouping;
 GO
 CREATE PROCEDURE ctx_S_113 AS SELECT ID, Name, Timestamp FROM EAPackageGrouping WHERE ID = @p0;
 GO
-CREATE PROCEDURE ctx_U_114 AS UPDATE EAPackageGrouping SET , Timestamp = randomblob(8) WHERE ID = @p0 AND Timestamp = @p1; SELECT changes();
+CREATE PROCEDURE ctx_U_114 AS UPDATE EAPackageGrouping SET Name = @p0, Timestamp = randomblob(8) WHERE ID = @p1; SELECT changes();
 GO
 CREATE PROCEDURE ctx_I_115 AS INSERT INTO EAPackageGrouping (ID, Name, Timestamp) VALUES (@p0, @p1, randomblob(8)); SELECT changes();
 GO
-CREATE PROCEDURE ctx_D_116 AS DELETE FROM EAPackageGrouping WHERE ID = @p0 AND Timestamp = @p1; SELECT changes();
+CREATE PROCEDURE ctx_D_116 AS DELETE FROM EAPackageGrouping WHERE ID = @p0; SELECT changes();
 GO
 CREATE PROCEDURE ctx_S_117 AS SELECT ID, EAPackageID, InternalName, OutputType, Position, DefaultValue, ExternalNameResourceID, DescriptionResourceID, Timestamp FROM EAPackageOutput;
 GO
@@ -631,11 +631,11 @@ CREATE PROCEDURE ctx_S_273 AS SELECT ID, LicensePortNumber, UseDefaultPort, Lice
 GO
 CREATE PROCEDURE ctx_S_274 AS SELECT ID, LicensePortNumber, UseDefaultPort, LicenseServerName, Timestamp FROM License WHERE ID = @p0;
 GO
-CREATE PROCEDURE ctx_U_275 AS UPDATE License SET LicensePortNumber = @p0, UseDefaultPort = @p1, Timestamp = randomblob(8) WHERE ID = @p2 AND Timestamp = @p3; SELECT changes();
+CREATE PROCEDURE ctx_U_275 AS UPDATE License SET LicensePortNumber = @p0, UseDefaultPort = @p1, LicenseServerName = @p2, Timestamp = randomblob(8) WHERE ID = @p3; SELECT changes();
 GO
 CREATE PROCEDURE ctx_I_276 AS INSERT INTO License (ID, LicensePortNumber, UseDefaultPort, LicenseServerName, Timestamp) VALUES (@p0, @p1, @p2, @p3, randomblob(8)); SELECT changes();
 GO
-CREATE PROCEDURE ctx_D_277 AS DELETE FROM License WHERE ID = @p0 AND Timestamp = @p1; SELECT changes();
+CREATE PROCEDURE ctx_D_277 AS DELETE FROM License WHERE ID = @p0; SELECT changes();
 GO
 CREATE PROCEDURE ctx_S_278 AS SELECT ID, MasterSessionID, CheckOutData, ServerID, Timestamp FROM LicenseHoldingServer;
 GO
@@ -705,11 +705,11 @@ CREATE PROCEDURE ctx_S_310 AS SELECT ID, FarmSettingID, Email, Files, Applicatio
 GO
 CREATE PROCEDURE ctx_S_311 AS SELECT ID, FarmSettingID, Email, Files, Applications, Language, Timestamp FROM NavigationUIDisplayName WHERE ID = @p0;
 GO
-CREATE PROCEDURE ctx_U_312 AS UPDATE NavigationUIDisplayName SET FarmSettingID = @p0, Email = @p1, Files = @p2, Applications = @p3, Timestamp = randomblob(8) WHERE ID = @p4 AND Timestamp = @p5; SELECT changes();
+CREATE PROCEDURE ctx_U_312 AS UPDATE NavigationUIDisplayName SET FarmSettingID = @p0, Email = @p1, Files = @p2, Applications = @p3, Language = @p4, Timestamp = randomblob(8) WHERE ID = @p5; SELECT changes();
 GO
 CREATE PROCEDURE ctx_I_313 AS INSERT INTO NavigationUIDisplayName (ID, FarmSettingID, Email, Files, Applications, Language, Timestamp) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, randomblob(8)); SELECT changes();
 GO
-CREATE PROCEDURE ctx_D_314 AS DELETE FROM NavigationUIDisplayName WHERE ID = @p0 AND Timestamp = @p1; SELECT changes();
+CREATE PROCEDURE ctx_D_314 AS DELETE FROM NavigationUIDisplayName WHERE ID = @p0; SELECT changes();
 GO
 CREATE PROCEDURE ctx_S_315 AS SELECT ID, FarmSettingID, Email, Files, Applications, Language, Timestamp FROM NavigationUIDisplayName WHERE FarmSettingID = @p0;
 GO
