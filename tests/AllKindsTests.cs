@@ -14,7 +14,7 @@ namespace Obrotro.Msam.AccessObjects.Tests
     {
         private static readonly string[] State = { "IsDirty", "IsNew", "IsDeleted", "Timestamp" };
 
-        private static object Value(Type type, string name, int variant)
+        internal static object Value(Type type, string name, int variant)
         {
             if (type == typeof(Guid)) return Guid.NewGuid();
             if (type == typeof(string)) return name + "-" + variant;
