@@ -75,8 +75,8 @@ namespace Obrotro.Msam.AccessObjects.GenericStorage
 				__error.Argument( "already contains the key '" + key + "'" );
 
 			IGenericStorageData igsd = Factory.CreateGenericStorageData(Guid.NewGuid(), key, new byte[0] );
-			_igs.GenericStorageDatas.Add( igsd );
 			GenericStorageItem gsi = new GenericStorageItem( igsd, _columnTypes, objs );
+			_igs.GenericStorageDatas.Add( igsd );
 			_keyValueMap.Add( key, gsi );
 			return gsi;
 		}
