@@ -148,6 +148,8 @@ namespace Obrotro.Msam.AccessObjects.Tests
             IPolicyStore store = Factory.CreatePolicyStore(Guid.NewGuid());
             context.Add(store);
             context.Save();
+            Context other = ContextFactory.Create(name);
+            IPolicyStore stale = other.PolicyStore.GetByPrimaryKey(store.ID);
 
             byte[] content = Content(7, 40000);
             using (Stream write = context.PolicyStore.OpenDataStream(store.ID, FileMode.Create, FileAccess.Write))
@@ -156,6 +158,10 @@ namespace Obrotro.Msam.AccessObjects.Tests
                 write.Write(content, 16000, content.Length - 16000);
             }
             context.Dispose();
+            // The write moved the row version: a copy read before it is refused.
+            stale.DataHashIsNull = true;
+            Assert.Throws<Obrotro.AccessObjects.ConcurrencyException>(() => other.Save());
+            other.Dispose();
 
             context = ContextFactory.Create(name);
             MemoryStream read = new MemoryStream();
