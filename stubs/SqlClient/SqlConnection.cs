@@ -18,11 +18,6 @@ namespace System.Data.SqlClient
 
         public SqlConnection() { }
 
-        public SqlConnection(string connectionString)
-        {
-            ConnectionString = connectionString;
-        }
-
         public string ConnectionString
         {
             get { return _connectionString; }
