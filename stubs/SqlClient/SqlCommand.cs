@@ -132,10 +132,6 @@ namespace System.Data.SqlClient
                 return (bool)value ? 1L : 0L;
             if (value is DateTime)
                 return ((DateTime)value).ToString("yyyy-MM-dd HH:mm:ss.FFFFFFF", CultureInfo.InvariantCulture);
-            if (value is Enum)
-                return Convert.ToInt64(value, CultureInfo.InvariantCulture);
-            if (p.SqlDbType == SqlDbType.UniqueIdentifier && value is string)
-                return Guid.Parse((string)value).ToByteArray();
             return value;
         }
 
