@@ -47,6 +47,16 @@ namespace Obrotro.Msam.AccessObjects.Tests
             return items.Cast<object>().Any(o => o != null && (Guid)o.GetType().GetProperty("ID").GetValue(o) == id);
         }
 
+        private static void Compare(Kind kind, Dictionary<string, object> expected, object read, List<string> failures)
+        {
+            foreach (KeyValuePair<string, object> column in expected)
+            {
+                object actual = kind.Interface.GetProperty(column.Key).GetValue(read);
+                if (!Equals(column.Value, actual) && !(column.Value is byte[] b && b.SequenceEqual((byte[])actual)))
+                    failures.Add(kind.Name + "." + column.Key + ": " + column.Value + " came back as " + actual);
+            }
+        }
+
         private class Kind
         {
             public string Name;
@@ -93,12 +103,7 @@ namespace Obrotro.Msam.AccessObjects.Tests
                 Guid emptyId = (Guid)kind.Interface.GetProperty("ID").GetValue(kind.Empty);
                 object full = data.GetType().GetMethod("GetByPrimaryKey").Invoke(data, new object[] { fullId });
                 if (full == null) { failures.Add(kind.Name + ": GetByPrimaryKey found nothing"); continue; }
-                foreach (KeyValuePair<string, object> expected in kind.FullValues)
-                {
-                    object actual = kind.Interface.GetProperty(expected.Key).GetValue(full);
-                    if (!Equals(expected.Value, actual) && !(expected.Value is byte[] b && b.SequenceEqual((byte[])actual)))
-                        failures.Add(kind.Name + "." + expected.Key + ": " + expected.Value + " came back as " + actual);
-                }
+                Compare(kind, kind.FullValues, full, failures);
                 object empty = data.GetType().GetMethod("GetByPrimaryKey").Invoke(data, new object[] { emptyId });
                 foreach (PropertyInfo isNull in Columns(kind.Interface).Where(p => p.Name.EndsWith("IsNull")))
                     if (!(bool)isNull.GetValue(empty)) failures.Add(kind.Name + "." + isNull.Name + " is not null any more");
@@ -129,12 +134,7 @@ namespace Obrotro.Msam.AccessObjects.Tests
                 if (byKey.Invoke(data, new object[] { kind.FullValues["ID"] }) != null) failures.Add(kind.Name + ": deleted record is still there");
                 object changed = byKey.Invoke(data, new object[] { kind.ChangedValues["ID"] });
                 if (changed == null) { failures.Add(kind.Name + ": changed record is gone"); continue; }
-                foreach (KeyValuePair<string, object> expected in kind.ChangedValues)
-                {
-                    object actual = kind.Interface.GetProperty(expected.Key).GetValue(changed);
-                    if (!Equals(expected.Value, actual) && !(expected.Value is byte[] b && b.SequenceEqual((byte[])actual)))
-                        failures.Add(kind.Name + "." + expected.Key + ": change to " + expected.Value + " came back as " + actual);
-                }
+                Compare(kind, kind.ChangedValues, changed, failures);
             }
             context.Dispose();
             Assert.Empty(failures);
