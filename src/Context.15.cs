@@ -198,9 +198,8 @@ namespace Obrotro.Msam.AccessObjects
 				try
 				{
 					// This sets Data and DataHash to NULL in one statement, so no row keeps a hash
-					// without data. The command does not use the context transaction and does not
-					// check the row version.
-					SqlCommand cmd = new SqlCommand("update PolicyStore set Data=null, DataHash=null where ID=@id", connection);
+					// without data. The command does not check the row version.
+					SqlCommand cmd = new SqlCommand("update PolicyStore set Data=null, DataHash=null where ID=@id", connection, _context.SqlTransaction);
 					SqlParameter p = cmd.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
 					p.Value = id;
 					// If the ID matches no row, nothing is updated and no error is raised.

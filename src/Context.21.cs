@@ -75,9 +75,7 @@ namespace Obrotro.Msam.AccessObjects {
 				bool wasOpen = (connection.State == ConnectionState.Open);
 				if (!wasOpen) connection.Open();
 				try {
-					// This command is not given the context's transaction, unlike the
-					// stored-procedure calls in this class.
-					SqlCommand cmd = new SqlCommand("update WebProxyPackageBlob set PackageXml=null, PackageXmlHash=null where ID=@id", connection);
+					SqlCommand cmd = new SqlCommand("update WebProxyPackageBlob set PackageXml=null, PackageXmlHash=null where ID=@id", connection, _context.SqlTransaction);
 					SqlParameter param1 = cmd.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
 					param1.Value = id;
 					cmd.ExecuteNonQuery();
@@ -313,7 +311,7 @@ namespace Obrotro.Msam.AccessObjects {
 				bool wasOpen = (connection.State == ConnectionState.Open);
 				if (!wasOpen) connection.Open();
 				try {
-					SqlCommand cmd = new SqlCommand("update XmlBlob set Blob=null, BlobHash=null where ID=@id", connection);
+					SqlCommand cmd = new SqlCommand("update XmlBlob set Blob=null, BlobHash=null where ID=@id", connection, _context.SqlTransaction);
 					SqlParameter param1 = cmd.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
 					param1.Value = id;
 					cmd.ExecuteNonQuery();

@@ -171,9 +171,9 @@ public partial class Context : ContextBase, IDisposable {
             bool wasClosed = localCon.State == ConnectionState.Open;
             if (!wasClosed) localCon.Open();
             try {
-                // This statement runs without the context transaction and does not check or change
-                // the timestamp.
-                SqlCommand cd = new SqlCommand("update EACodeModule set Data=null, DataHash=null where ID=@id", localCon);
+                // This statement runs in the context transaction, if one is open, and does not
+                // check or change the timestamp.
+                SqlCommand cd = new SqlCommand("update EACodeModule set Data=null, DataHash=null where ID=@id", localCon, _context.SqlTransaction);
                 SqlParameter p = cd.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
                 p.Value = id;
                 cd.ExecuteNonQuery();

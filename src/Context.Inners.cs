@@ -572,10 +572,9 @@ namespace Obrotro.Msam.AccessObjects
                 try
                 {
                     // Data and DataHash are set to null in one statement, so a cleared icon never
-                    // keeps a hash of its old content. This command is built with the connection
-                    // only, not with _context.SqlTransaction.
+                    // keeps a hash of its old content.
                     SqlCommand c = new SqlCommand(
-                        "update EAIcon set Data=null, DataHash=null where ID=@id", s);
+                        "update EAIcon set Data=null, DataHash=null where ID=@id", s, _context.SqlTransaction);
                     SqlParameter p = c.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
                     p.Value = id;
                     // The row count is not checked. An ID with no row changes nothing and raises

@@ -170,9 +170,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				try
 				{
-					// This command is bound to the connection only, not to the context's
-					// transaction, so it runs outside any unit of work the context has open.
-					SqlCommand cmd = new SqlCommand("update FileTypeAssociation set CookieData=null, CookieDataHash=null where ID=@id", sqlConnection);
+					SqlCommand cmd = new SqlCommand("update FileTypeAssociation set CookieData=null, CookieDataHash=null where ID=@id", sqlConnection, _context.SqlTransaction);
 					SqlParameter p = cmd.Parameters.Add("@id", SqlDbType.UniqueIdentifier);
 					p.Value = id;
 					// No row count is checked, so an unknown ID passes silently.

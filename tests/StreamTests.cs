@@ -140,6 +140,57 @@ namespace Obrotro.Msam.AccessObjects.Tests
             Assert.Empty(failures);
         }
 
+        // Runs Inside after each Server insert of a Save, that is inside the Save's transaction.
+        private class ServerInsertHook : Context.ServerInner
+        {
+            public Action Inside;
+            public ServerInsertHook(Context context) : base(context) { }
+            public override void DoInsert(Obrotro.AccessObjects.DBEntity ent)
+            {
+                base.DoInsert(ent);
+                Inside();
+            }
+        }
+
+        [Fact]
+        public void EmptyingInsideASaveCommitsAndRollsBackWithIt()
+        {
+            string name = TestDatabase.NewContextName();
+            Dictionary<string, Guid> ids = new Dictionary<string, Guid>();
+            Context context = ContextFactory.Create(name);
+            foreach (Column column in Columns.Where(c => c.Create != null))
+                context.Add(column.Create(ids[column.Kind] = Guid.NewGuid()));
+            context.Save();
+            for (int i = 0; i < Columns.Length; i++)
+                Columns[i].Upload(context, ids[Columns[i].Kind], new MemoryStream(Content(i, 100)));
+
+            ServerInsertHook hook = new ServerInsertHook(context);
+            hook.Inside = () =>
+            {
+                foreach (Column column in Columns)
+                    column.Empty(context, ids[column.Kind]);
+                throw new InvalidDataException("refused after emptying");
+            };
+            context.Add(Factory.CreateServer(Guid.NewGuid(), "rolled-back", false, false));
+            Assert.Throws<InvalidDataException>(() => context.Save());
+            for (int i = 0; i < Columns.Length; i++)
+                Assert.Equal(Content(i, 100), Download(Columns[i], context, ids[Columns[i].Kind]));
+            context.Dispose();
+
+            context = ContextFactory.Create(name);
+            hook = new ServerInsertHook(context);
+            hook.Inside = () =>
+            {
+                foreach (Column column in Columns)
+                    column.Empty(context, ids[column.Kind]);
+            };
+            context.Add(Factory.CreateServer(Guid.NewGuid(), "saved", false, false));
+            context.Save();
+            foreach (Column column in Columns)
+                Assert.Empty(Download(column, context, ids[column.Kind]));
+            context.Dispose();
+        }
+
         [Fact]
         public void DataWrittenThroughAnOpenedStreamReadsBackThroughOne()
         {

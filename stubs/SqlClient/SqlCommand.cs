@@ -107,15 +107,13 @@ namespace System.Data.SqlClient
             return Connection.Inner;
         }
 
-        // A SQLite command on the connection, inside the command's transaction, or else inside the
-        // transaction still open on the connection (SQLite requires that).
+        // A SQLite command on the connection, inside the command's transaction. As with SQL Server,
+        // a command without the transaction still open on its connection is refused on execution.
         private SqliteCommand Build(string sql)
         {
             SqliteCommand command = OpenInner().CreateCommand();
             command.CommandText = sql;
-            SqlTransaction transaction = Transaction != null && Transaction.Inner != null ? Transaction : Connection.Current;
-            if (transaction != null)
-                command.Transaction = transaction.Inner;
+            command.Transaction = Transaction != null ? Transaction.Inner : null;
             foreach (SqlParameter p in _parameters)
                 command.Parameters.AddWithValue("@" + p.ParameterName.TrimStart('@'), ToSqlite(p));
             return command;
