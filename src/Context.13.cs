@@ -62,17 +62,20 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public void UploadSystemData(Guid id, Stream stream) {
                 System.IO.Stream s = OpenSystemDataStream(id, System.IO.FileMode.Create,  System.IO.FileAccess.Write);
-                // The data is moved in 16000-byte chunks, so large values never have to sit in
-                // memory at once. For example, a 40000-byte payload goes in three writes: 16000,
-                // 16000 and 8000 bytes.
-                byte[] buffer = new byte[16000];
-                int count;
-                while ((count = stream.Read(buffer, 0, buffer.Length)) != 0) {
-                    s.Write(buffer, 0, count);
+                try {
+                    // The data is moved in 16000-byte chunks, so large values never have to sit in
+                    // memory at once. For example, a 40000-byte payload goes in three writes: 16000,
+                    // 16000 and 8000 bytes.
+                    byte[] buffer = new byte[16000];
+                    int count;
+                    while ((count = stream.Read(buffer, 0, buffer.Length)) != 0) {
+                        s.Write(buffer, 0, count);
+                    }
+                } finally {
+                    // Closing the database stream is what ends the write. Until then the stored value
+                    // should not be treated as complete.
+                    s.Close();
                 }
-                // Closing the database stream is what ends the write. Until then the stored value
-                // should not be treated as complete.
-                s.Close();
             }
             /// <summary>
             /// Copies the stored SystemData into the caller's stream in 16000-byte chunks. The
@@ -80,12 +83,15 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public void DownloadSystemData(Guid id, Stream stream) {
                 System.IO.Stream s = OpenSystemDataStream(id, System.IO.FileMode.Open,  System.IO.FileAccess.Read);
-                byte[] buffer = new byte[16000];
-                int count;
-                while ((count = s.Read(buffer, 0, buffer.Length)) != 0) {
-                    stream.Write(buffer, 0, count);
+                try {
+                    byte[] buffer = new byte[16000];
+                    int count;
+                    while ((count = s.Read(buffer, 0, buffer.Length)) != 0) {
+                        stream.Write(buffer, 0, count);
+                    }
+                } finally {
+                    s.Close();
                 }
-                s.Close();
             }
             /// <summary>
             /// Sets both SystemData and its hash to NULL together, so no hash is left over for data
@@ -122,24 +128,30 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public void UploadDynamicData(Guid id, Stream stream) {
                 System.IO.Stream s = OpenDynamicDataStream(id, System.IO.FileMode.Create,  System.IO.FileAccess.Write);
-                byte[] buffer = new byte[16000];
-                int count;
-                while ((count = stream.Read(buffer, 0, buffer.Length)) != 0) {
-                    s.Write(buffer, 0, count);
+                try {
+                    byte[] buffer = new byte[16000];
+                    int count;
+                    while ((count = stream.Read(buffer, 0, buffer.Length)) != 0) {
+                        s.Write(buffer, 0, count);
+                    }
+                } finally {
+                    s.Close();
                 }
-                s.Close();
             }
             /// <summary>
             /// Reads DynamicData into the caller's stream, 16000 bytes per read.
             /// </summary>
             public void DownloadDynamicData(Guid id, Stream stream) {
                 System.IO.Stream s = OpenDynamicDataStream(id, System.IO.FileMode.Open,  System.IO.FileAccess.Read);
-                byte[] buffer = new byte[16000];
-                int count;
-                while ((count = s.Read(buffer, 0, buffer.Length)) != 0) {
-                    stream.Write(buffer, 0, count);
+                try {
+                    byte[] buffer = new byte[16000];
+                    int count;
+                    while ((count = s.Read(buffer, 0, buffer.Length)) != 0) {
+                        stream.Write(buffer, 0, count);
+                    }
+                } finally {
+                    s.Close();
                 }
-                s.Close();
             }
             /// <summary>
             /// Clears DynamicData and DynamicDataHash in one statement. The SystemData columns are

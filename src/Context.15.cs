@@ -166,28 +166,39 @@ namespace Obrotro.Msam.AccessObjects
 				// Create mode replaces any existing Data for the row. The source stream is copied
 				// in 16000-byte chunks until Read returns 0.
 				System.IO.Stream s = this.OpenDataStream(id, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-				byte[] buffer = new byte[16000];
-				int nRead;
-				while ((nRead = stream.Read(buffer, 0, buffer.Length)) != 0)
+				try
 				{
-					s.Write(buffer, 0, nRead);
+					byte[] buffer = new byte[16000];
+					int nRead;
+					while ((nRead = stream.Read(buffer, 0, buffer.Length)) != 0)
+					{
+						s.Write(buffer, 0, nRead);
+					}
 				}
-				// The stream is closed only after the last write. If a write throws, Close is not
-				// reached.
-				s.Close();
+				finally
+				{
+					// The stream is closed after the last write, or when a read or write throws.
+					s.Close();
+				}
 			}
 			public void DownloadData(System.Guid id, System.IO.Stream stream)
 			{
 				// Open mode needs an existing row. Data is copied into the caller's stream in
 				// chunks, and the caller's stream stays open.
 				System.IO.Stream s = this.OpenDataStream(id, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-				byte[] buffer = new byte[16000];
-				int nRead;
-				while ((nRead = s.Read(buffer, 0, buffer.Length)) != 0)
+				try
 				{
-					stream.Write(buffer, 0, nRead);
+					byte[] buffer = new byte[16000];
+					int nRead;
+					while ((nRead = s.Read(buffer, 0, buffer.Length)) != 0)
+					{
+						stream.Write(buffer, 0, nRead);
+					}
 				}
-				s.Close();
+				finally
+				{
+					s.Close();
+				}
 			}
 			public void EmptyData(System.Guid id)
 			{

@@ -38,16 +38,19 @@ namespace Obrotro.Msam.AccessObjects {
 			/// </summary>
 			public void UploadPackageXml(Guid id, Stream stream) {
 				Stream s = OpenPackageXmlStream(id, FileMode.Create, FileAccess.Write);
-				byte[] buf = new byte[16000];
-				int read;
-				// Read returns 0 only at the end of the source, so a short read in the middle does
-				// not end the copy early.
-				while ((read = stream.Read(buf, 0, buf.Length)) != 0) {
-					s.Write(buf, 0, read);
+				try {
+					byte[] buf = new byte[16000];
+					int read;
+					// Read returns 0 only at the end of the source, so a short read in the middle does
+					// not end the copy early.
+					while ((read = stream.Read(buf, 0, buf.Length)) != 0) {
+						s.Write(buf, 0, read);
+					}
+				} finally {
+					// Reached also when Read or Write throws, so the database stream is never left
+					// open.
+					s.Close();
 				}
-				// Close is reached only when every write succeeded; if Read or Write throws, the
-				// database stream is left open.
-				s.Close();
 			}
 
 			/// <summary>
@@ -56,12 +59,15 @@ namespace Obrotro.Msam.AccessObjects {
 			/// </summary>
 			public void DownloadPackageXml(Guid id, Stream stream) {
 				Stream s = OpenPackageXmlStream(id, FileMode.Open, FileAccess.Read);
-				byte[] buf = new byte[16000];
-				int read;
-				while ((read = s.Read(buf, 0, buf.Length)) != 0) {
-					stream.Write(buf, 0, read);
+				try {
+					byte[] buf = new byte[16000];
+					int read;
+					while ((read = s.Read(buf, 0, buf.Length)) != 0) {
+						stream.Write(buf, 0, read);
+					}
+				} finally {
+					s.Close();
 				}
-				s.Close();
 			}
 
 			/// <summary>
@@ -281,26 +287,32 @@ namespace Obrotro.Msam.AccessObjects {
 			
 			/// <summary>
 			/// Streams the source into the Blob column in 16000-byte chunks; the database stream is
-			/// closed only if the copy completes.
+			/// closed also if the copy fails.
 			/// </summary>
 			public void UploadBlob(Guid id, Stream stream) {
 				Stream s = OpenBlobStream(id, FileMode.Create, FileAccess.Write);
-				byte[] buf = new byte[16000];
-				int read;
-				while ((read = stream.Read(buf, 0, buf.Length)) != 0) {
-					s.Write(buf, 0, read);
+				try {
+					byte[] buf = new byte[16000];
+					int read;
+					while ((read = stream.Read(buf, 0, buf.Length)) != 0) {
+						s.Write(buf, 0, read);
+					}
+				} finally {
+					s.Close();
 				}
-				s.Close();
 			}
 
 			public void DownloadBlob(Guid id, Stream stream) {
 				Stream s = OpenBlobStream(id, FileMode.Open, FileAccess.Read);
-				byte[] buf = new byte[16000];
-				int read;
-				while ((read = s.Read(buf, 0, buf.Length)) != 0) {
-					stream.Write(buf, 0, read);
+				try {
+					byte[] buf = new byte[16000];
+					int read;
+					while ((read = s.Read(buf, 0, buf.Length)) != 0) {
+						stream.Write(buf, 0, read);
+					}
+				} finally {
+					s.Close();
 				}
-				s.Close();
 			}
 
 			/// <summary>

@@ -138,14 +138,16 @@ public partial class Context : ContextBase, IDisposable {
         /// </summary>
         public void UploadData(System.Guid id, Stream stream) {
             Stream fs = OpenDataStream(id, FileMode.Create, FileAccess.Write);
-            byte[] Buffer = new byte[0x3e80];
-            int BytesRead;
-            while ((BytesRead = stream.Read(Buffer, 0, Buffer.Length)) != 0) {
-                fs.Write(Buffer, 0, BytesRead);
+            try {
+                byte[] Buffer = new byte[0x3e80];
+                int BytesRead;
+                while ((BytesRead = stream.Read(Buffer, 0, Buffer.Length)) != 0) {
+                    fs.Write(Buffer, 0, BytesRead);
+                }
+            } finally {
+                // The stream is closed after the loop ends, or when an exception ends the copy.
+                fs.Close();
             }
-            // The stream is closed only after the loop ends; an exception during the copy leaves
-            // it open.
-            fs.Close();
         }
         /// <summary>
         /// Copies the stored Data into the caller's stream in 16,000-byte chunks until a read
@@ -153,12 +155,15 @@ public partial class Context : ContextBase, IDisposable {
         /// </summary>
         public void DownloadData(System.Guid id, Stream stream) {
             Stream fs = OpenDataStream(id, FileMode.Open, FileAccess.Read);
-            byte[] Buffer = new byte[0x3e80];
-            int BytesRead;
-            while ((BytesRead = fs.Read(Buffer, 0, Buffer.Length)) != 0) {
-                stream.Write(Buffer, 0, BytesRead);
+            try {
+                byte[] Buffer = new byte[0x3e80];
+                int BytesRead;
+                while ((BytesRead = fs.Read(Buffer, 0, Buffer.Length)) != 0) {
+                    stream.Write(Buffer, 0, BytesRead);
+                }
+            } finally {
+                fs.Close();
             }
-            fs.Close();
         }
 
         /// <summary>

@@ -527,17 +527,23 @@ namespace Obrotro.Msam.AccessObjects
                 // DataHash column. Whatever the stream does on Create governs what happens to
                 // existing Data.
                 System.IO.Stream tempStream = OpenDataStream(id, System.IO.FileMode.Create, System.IO.FileAccess.Write);
-                // Data is copied in chunks of at most 16000 bytes. A source stream that returns 0
-                // from Read ends the copy, so an empty source writes no bytes.
-                byte[] buffer = new byte[16000];
-                int bytesRead;
-                while (0 != (bytesRead = stream.Read(buffer, 0, buffer.Length)))
+                try
                 {
-                    tempStream.Write(buffer, 0, bytesRead);
+                    // Data is copied in chunks of at most 16000 bytes. A source stream that returns 0
+                    // from Read ends the copy, so an empty source writes no bytes.
+                    byte[] buffer = new byte[16000];
+                    int bytesRead;
+                    while (0 != (bytesRead = stream.Read(buffer, 0, buffer.Length)))
+                    {
+                        tempStream.Write(buffer, 0, bytesRead);
+                    }
                 }
-                // Closing the database stream is the last step of the upload. If Read or Write
-                // throws first, this line is not reached.
-                tempStream.Close();
+                finally
+                {
+                    // Closing the database stream is the last step of the upload, also when Read
+                    // or Write throws.
+                    tempStream.Close();
+                }
             }
 
             /// <summary> Copy the Data by calling Read on the specified Stream. </summary> 
@@ -548,15 +554,21 @@ namespace Obrotro.Msam.AccessObjects
                 // The stream is opened with FileMode.Open and FileAccess.Read, so it only reads
                 // from the Data column of the row whose ID matches.
                 System.IO.Stream tempStream = OpenDataStream(id, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-                byte[] buffer = new byte[16000];
-                int bytesRead;
-                // The loop copies until the database stream's Read returns 0. The caller's stream
-                // is written but not flushed or rewound here.
-                while (0 != (bytesRead = tempStream.Read(buffer, 0, buffer.Length)))
+                try
                 {
-                    stream.Write(buffer, 0, bytesRead);
+                    byte[] buffer = new byte[16000];
+                    int bytesRead;
+                    // The loop copies until the database stream's Read returns 0. The caller's stream
+                    // is written but not flushed or rewound here.
+                    while (0 != (bytesRead = tempStream.Read(buffer, 0, buffer.Length)))
+                    {
+                        stream.Write(buffer, 0, bytesRead);
+                    }
                 }
-                tempStream.Close();
+                finally
+                {
+                    tempStream.Close();
+                }
             }
 
             /// <summary> Erase the Data contents. </summary> 

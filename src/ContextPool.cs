@@ -96,15 +96,15 @@ namespace Obrotro.Msam.AccessObjects {
                     entry.InUse.Add(newContext);
                     entry.Count++;
                     // Count goes up only when a context is created, so it is the total per DSN,
-                    // idle plus in use.
-                    DLPerfCounters.ContextCountPC.RawValue = entry.Count;
+                    // idle plus in use; the counter holds the total over every DSN.
+                    DLPerfCounters.ContextCountPC.Increment();
                     return newContext;
                 }
                 entry = new PoolEntry();
                 Context ctx = new Context(connectionString);
                 entry.InUse.Add(ctx);
                 entry.Count++;
-                DLPerfCounters.ContextCountPC.RawValue = entry.Count;
+                DLPerfCounters.ContextCountPC.Increment();
                 _pool[connectionString] = entry;
                 return ctx;
             }

@@ -39,10 +39,10 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter p2 = new SqlParameter("@@p2", SqlDbType.VarChar);
 				p2.Value = obj.Url;
 				cmd.Parameters.Add(p2);
-				// The 20-byte hash is sent as DBNull when the entity marks it null, so an absent
-				// hash is stored as NULL rather than as an empty or zero-filled value.
+				// The 20-byte hash is sent as DBNull when the entity marks it null or holds none, so
+				// an absent hash is stored as NULL rather than as an empty or zero-filled value.
 				SqlParameter p3 = new SqlParameter("@@p3", SqlDbType.Binary, 20);
-				if (obj.CookieDataHashIsNull) {
+				if (obj.CookieDataHashIsNull || obj.CookieDataHash == null) {
 					p3.Value = DBNull.Value;
 				} else {
 					p3.Value = obj.CookieDataHash;
@@ -87,7 +87,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter p4 = new SqlParameter("@@p4", SqlDbType.Binary, 20);
 				// Same null handling for the hash as in update, so both paths store the same value
 				// for a missing hash.
-				if (obj.CookieDataHashIsNull) {
+				if (obj.CookieDataHashIsNull || obj.CookieDataHash == null) {
 					p4.Value = DBNull.Value;
 				} else {
 					p4.Value = obj.CookieDataHash;
@@ -132,29 +132,40 @@ namespace Obrotro.Msam.AccessObjects
 			{
 				// FileMode.Create replaces any existing cookie data for the row.
 				Stream dbStream = this.OpenCookieDataStream(id, FileMode.Create, FileAccess.Write);
-				// Copying in 16000-byte chunks keeps memory use fixed however large the data is;
-				// Read returning 0 marks the end of the source.
-				byte[] buffer = new byte[16000];
-				int byteCount;
-				while ((byteCount = stream.Read(buffer, 0, buffer.Length)) != 0)
+				try
 				{
-					dbStream.Write(buffer, 0, byteCount);
+					// Copying in 16000-byte chunks keeps memory use fixed however large the data is;
+					// Read returning 0 marks the end of the source.
+					byte[] buffer = new byte[16000];
+					int byteCount;
+					while ((byteCount = stream.Read(buffer, 0, buffer.Length)) != 0)
+					{
+						dbStream.Write(buffer, 0, byteCount);
+					}
 				}
-				// Close is reached only when the copy succeeds; if a Read or Write throws, the
-				// database stream is not closed here.
-				dbStream.Close();
+				finally
+				{
+					// Close is reached also when a Read or Write throws.
+					dbStream.Close();
+				}
 			}
 			public void DownloadCookieData(Guid id, Stream stream)
 			{
 				// Opening with FileMode.Open reads the stored data as it is.
 				Stream dbStream = this.OpenCookieDataStream(id, FileMode.Open, FileAccess.Read);
-				byte[] buffer = new byte[16000];
-				int byteCount;
-				while ((byteCount = dbStream.Read(buffer, 0, buffer.Length)) != 0)
+				try
 				{
-					stream.Write(buffer, 0, byteCount);
+					byte[] buffer = new byte[16000];
+					int byteCount;
+					while ((byteCount = dbStream.Read(buffer, 0, buffer.Length)) != 0)
+					{
+						stream.Write(buffer, 0, byteCount);
+					}
 				}
-				dbStream.Close();
+				finally
+				{
+					dbStream.Close();
+				}
 			}
 			/// <summary>
 			/// Clears data and hash together so the stored hash never describes data that has been

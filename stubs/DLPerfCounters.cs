@@ -8,7 +8,7 @@ namespace Obrotro.AccessObjects
     {
         /// <summary>Contexts requested from the pool.</summary>
         public static readonly DLPerfCounter ContextRequestPC = new DLPerfCounter();
-        /// <summary>Contexts created for a connection string.</summary>
+        /// <summary>Contexts created by the pool.</summary>
         public static readonly DLPerfCounter ContextCountPC = new DLPerfCounter();
         /// <summary>Requests waiting for a context.</summary>
         public static readonly DLPerfCounter ContextsBlockedPC = new DLPerfCounter();
