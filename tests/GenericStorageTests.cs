@@ -177,6 +177,10 @@ namespace Obrotro.Msam.AccessObjects.Tests
             Assert.Throws<InvalidOperationException>(() => a.GetInt32(0));
             Assert.Throws<IndexOutOfRangeException>(() => a.GetString(5));
             Assert.Throws<IndexOutOfRangeException>(() => a.SetValue(-1, "x"));
+            // A row has no mark for null: a null string or byte array would fail the commit.
+            Assert.Throws<ArgumentNullException>(() => a.SetValue(0, (string)null));
+            Assert.Throws<ArgumentNullException>(() => a.SetValue(4, (byte[])null));
+            Assert.Throws<ArgumentNullException>(() => gs.CreateItem("f", null, true, 1, Guid.Empty, new byte[0]));
             Assert.Equal("alpha", a.GetString(0));
             Assert.Throws<ArgumentOutOfRangeException>(() => Table.DeleteTable(ctx, "missing"));
             Assert.Throws<ArgumentNullException>(() => Table.CreateTable(ctx, "third", null, Types));

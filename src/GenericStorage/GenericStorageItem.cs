@@ -16,7 +16,8 @@ namespace Obrotro.Msam.AccessObjects.GenericStorage
 		internal GenericStorageItem(IGenericStorageData igsd, GenericStorageType[] columnTypes, params object[] objs)
 		{
 			// An empty objs array means every column gets its default value. Otherwise objs needs
-			// exactly one value per column, and each value must be castable to its column type.
+			// exactly one value per column, and each value must be castable to its column type and,
+			// for a string or binary column, not null.
 			if (objs.Length != 0 && columnTypes.Length != objs.Length)
 				__error.BadArgument("objs");
 			_igsd = igsd;
@@ -107,6 +108,9 @@ namespace Obrotro.Msam.AccessObjects.GenericStorage
 				__error.IndexOutOfRange("index");
 			if (_columnTypes[index] != GenericStorageType.Binary)
 				__error.InvalidOperation("Invalid field type");
+			// A row is written with no mark for null, so null is refused here and not at commit.
+			if (value == null)
+				__error.NullArgument("value");
 			// The values must be decoded before the buffer is dropped, or the other columns would
 			// be lost.
 			ClearBuffer();
@@ -193,6 +197,8 @@ namespace Obrotro.Msam.AccessObjects.GenericStorage
 				__error.IndexOutOfRange("index");
 			if (_columnTypes[index] != GenericStorageType.String)
 				__error.InvalidOperation("Invalid field type");
+			if (value == null)
+				__error.NullArgument("value");
 			ClearBuffer();
 			_objects[index] = value;
 		}
