@@ -1416,9 +1416,8 @@ namespace Obrotro.Msam.AccessObjects
 
         public override bool Equals(object o)
         {
-            // Equality is defined through CompareTo. Passing null or a different type therefore
-            // throws instead of returning false.
-            return CompareTo(o) == 0;
+            // Equality is defined through CompareTo, and null or a different type is not equal.
+            return o is AccessPointPrimaryKeyImpl && CompareTo(o) == 0;
         }
 
     }

@@ -519,8 +519,7 @@ namespace Obrotro.Msam.AccessObjects
         }
 
         /// <summary>
-        /// Throws ArgumentException for null or another type, so Equals throws too instead of
-        /// returning false.
+        /// Throws ArgumentException for null or another type; Equals returns false for those.
         /// </summary>
         public int CompareTo(object o) {
             ContinuousScanPrimaryKeyImpl pk = o as ContinuousScanPrimaryKeyImpl;
@@ -541,7 +540,7 @@ namespace Obrotro.Msam.AccessObjects
         /// hashed lookups.
         /// </summary>
         public override bool Equals(object o) {
-            return CompareTo(o) == 0;
+            return o is ContinuousScanPrimaryKeyImpl && CompareTo(o) == 0;
         }
     }
 }

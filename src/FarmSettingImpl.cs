@@ -565,12 +565,11 @@ namespace Obrotro.Msam.AccessObjects
 		}
 
 		/// <summary>
-		/// Equals goes through CompareTo, so comparing to null or a foreign type throws
-		/// ArgumentException instead of returning false.
+		/// Equals goes through CompareTo; null or a foreign type is not equal.
 		/// </summary>
 		public override bool Equals (Object o)
 		{
-			return this.CompareTo(o) == 0;
+			return o is FarmSettingPrimaryKeyImpl && this.CompareTo(o) == 0;
 		}
 	}
 } // Obrotro.Msam.AccessObjects

@@ -303,7 +303,7 @@ namespace Obrotro.Msam.AccessObjects
 
 		public override bool Equals (Object o)
 		{
-			return this.CompareTo(o) == 0;
+			return o is FileTypeAssociationPrimaryKeyImpl && this.CompareTo(o) == 0;
 		}
 	}
 } // Obrotro.Msam.AccessObjects

@@ -29,7 +29,7 @@ namespace Obrotro.Msam.AccessObjects
 
     public override bool Equals(object o)
     {
-      return CompareTo(o) == 0;
+      return o is LicenseHoldingServerPrimaryKeyImpl && CompareTo(o) == 0;
     }
   }
 }

@@ -47,11 +47,11 @@ namespace Obrotro.Msam.AccessObjects
     }
 
     /// <summary>
-    /// Equals goes through CompareTo, so it throws for a foreign type instead of returning false.
+    /// Equals goes through CompareTo, and is false for null or a foreign type.
     /// </summary>
     public override bool Equals(object o)
     {
-      return CompareTo(o) == 0;
+      return o is SchemaPatchPrimaryKeyImpl && CompareTo(o) == 0;
     }
   }
 }

@@ -51,7 +51,7 @@ namespace Obrotro.Msam.AccessObjects
     /// </summary>
     public override bool Equals(object o)
     {
-      return CompareTo(o) == 0;
+      return o is SchemaVersionPrimaryKeyImpl && CompareTo(o) == 0;
     }
   }
 }

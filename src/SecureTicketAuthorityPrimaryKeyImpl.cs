@@ -50,7 +50,7 @@ namespace Obrotro.Msam.AccessObjects
     /// </summary>
     public override bool Equals(object o)
     {
-      return CompareTo(o) == 0;
+      return o is SecureTicketAuthorityPrimaryKeyImpl && CompareTo(o) == 0;
     }
   }
 }

@@ -46,11 +46,11 @@ namespace Obrotro.Msam.AccessObjects
     }
 
     /// <summary>
-    /// Equals throws rather than returning false for a foreign type.
+    /// Equals returns false for null or a foreign type.
     /// </summary>
     public override bool Equals(object o)
     {
-      return CompareTo(o) == 0;
+      return o is ServerPrimaryKeyImpl && CompareTo(o) == 0;
     }
   }
 }

@@ -16,8 +16,8 @@ namespace Obrotro.Msam.AccessObjects
 		public int CompareTo(object o)
 		{
 			XmlBlobPrimaryKeyImpl that = o as XmlBlobPrimaryKeyImpl;
-			// Comparing against null or any other type throws instead of returning a result, which
-			// means Equals throws for such arguments too.
+			// Comparing against null or any other type throws instead of returning a result; Equals
+			// returns false for such arguments.
 			if (that == null)
 			{
 				throw new ArgumentException("bad parameter passed to XmlBlobPrimaryKeyImpl.CompareTo", "o");
@@ -36,7 +36,7 @@ namespace Obrotro.Msam.AccessObjects
 
 		public override bool Equals(object o)
 		{
-			return this.CompareTo(o) == 0;
+			return o is XmlBlobPrimaryKeyImpl && this.CompareTo(o) == 0;
 		}
 	}
 }

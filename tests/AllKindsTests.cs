@@ -104,6 +104,9 @@ namespace Obrotro.Msam.AccessObjects.Tests
                 object full = data.GetType().GetMethod("GetByPrimaryKey").Invoke(data, new object[] { fullId });
                 if (full == null) { failures.Add(kind.Name + ": GetByPrimaryKey found nothing"); continue; }
                 Compare(kind, kind.FullValues, full, failures);
+                // A key is not equal to null or to a value of another type, as hashed lookups ask.
+                object key = ((Obrotro.AccessObjects.DBEntity)full).PrimaryKey;
+                if (key.Equals(null) || key.Equals(fullId)) failures.Add(kind.Name + ": primary key equals null or its bare ID");
                 object empty = data.GetType().GetMethod("GetByPrimaryKey").Invoke(data, new object[] { emptyId });
                 foreach (PropertyInfo isNull in Columns(kind.Interface).Where(p => p.Name.EndsWith("IsNull")))
                     if (!(bool)isNull.GetValue(empty)) failures.Add(kind.Name + "." + isNull.Name + " is not null any more");
