@@ -49,11 +49,12 @@ namespace Obrotro.Msam.AccessObjects
         #endregion
 
         /// <summary>
-        /// Casts to ContinuousScanImpl, so an item that implements only the interface passes
-        /// OnValidate and then fails here with InvalidCastException.
+        /// Raises Added for a ContinuousScanImpl; an item that only implements the interface is
+        /// inserted without it.
         /// </summary>
         protected override void OnInsert(int index, object value) {
-            DoAdded((ContinuousScanImpl)value);
+            if (value is ContinuousScanImpl)
+                DoAdded((ContinuousScanImpl)value);
         }
 
         /// <summary>

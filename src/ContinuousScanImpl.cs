@@ -467,10 +467,9 @@ namespace Obrotro.Msam.AccessObjects
 		// used by testing code, this is a debugging method, we are showing
 		// the dirty flags.
         public override string ToString() {
-            // With a null flag set the field is shown as "(null)"; _checksum.ToString() throws if
-            // Checksum was set to null.
+            // With a null flag set, or a null value assigned, the field is shown as "(null)".
             return String.Format("IContinuousScan( IsDirty='{0}', IsNew='{1}', IsDeleted='{2}', ID='{3}', Name='{4}', RuleType='{5}', RuleName='{6}', Checksum='{7}', FileScanEffectiveDate='{8}', RegistryType='{9}', RegistryEntryName='{10}', RegistryEntryValue='{11}', timestamp='{12}' )",
-                    IsDirty, IsNew, IsDeleted, _id, _name, _ruleType, _ruleName, _checksumIsNull ? "(null)" : _checksum.ToString(), _fileScanEffectiveDateIsNull ? "(null)" : _fileScanEffectiveDate.ToString(), _registryTypeIsNull ? "(null)" : _registryType.ToString(), _registryEntryNameIsNull ? "(null)" : _registryEntryName.ToString(), _registryEntryValueIsNull ? "(null)" : _registryEntryValue.ToString(), _timestamp);
+                    IsDirty, IsNew, IsDeleted, _id, _name, _ruleType, _ruleName, _checksumIsNull || _checksum == null ? "(null)" : _checksum.ToString(), _fileScanEffectiveDateIsNull ? "(null)" : _fileScanEffectiveDate.ToString(), _registryTypeIsNull || _registryType == null ? "(null)" : _registryType.ToString(), _registryEntryNameIsNull || _registryEntryName == null ? "(null)" : _registryEntryName.ToString(), _registryEntryValueIsNull || _registryEntryValue == null ? "(null)" : _registryEntryValue.ToString(), _timestamp);
         }
         #endregion
 

@@ -53,12 +53,13 @@ namespace Obrotro.Msam.AccessObjects
 		}
 
 		/// <summary>
-		/// Raises Added for each insert. The cast means any item that is not a FarmSettingImpl
-		/// throws InvalidCastException here, even though it passed OnValidate.
+		/// Raises Added for each FarmSettingImpl inserted; an item that only implements
+		/// IFarmSetting is inserted without it.
 		/// </summary>
 		protected override void OnInsert(int index, Object value)
 		{
-			DoAdded((FarmSettingImpl)value);
+			if (value is FarmSettingImpl)
+				DoAdded((FarmSettingImpl)value);
 		}
 
 		/// <summary>

@@ -241,11 +241,11 @@ namespace Obrotro.Msam.AccessObjects
 
 		public override string ToString()
 		{
-			// The cookie hash is shown as "(null)" when flagged null. Otherwise the array's
-			// ToString gives its type name, not its bytes.
+			// The cookie hash is shown as "(null)" when flagged or assigned null. Otherwise the
+			// array's ToString gives its type name, not its bytes.
 			return String.Format(
 				@"IFileTypeAssociation( IsDirty='{0}', IsNew='{1}', IsDeleted='{2}', ID='{3}', MasterSessionID='{4}', ExpirationTime='{5}', Url='{6}', CookieDataHash='{7}', Root='{8}', MessageID='{9}', AttachID='{10}', timestamp='{11}' )",
-				IsDirty, IsNew, IsDeleted, _id, _masterSessionID, _expirationTime, _url, _cookieDataHashIsNull ? "(null)" : _cookieDataHash.ToString(), _root, _messageID, _attachID, _timestamp
+				IsDirty, IsNew, IsDeleted, _id, _masterSessionID, _expirationTime, _url, _cookieDataHashIsNull || _cookieDataHash == null ? "(null)" : _cookieDataHash.ToString(), _root, _messageID, _attachID, _timestamp
 			);
 		}
 		bool IFileTypeAssociation.IsDirty

@@ -193,7 +193,7 @@ namespace Obrotro.Msam.AccessObjects
 				IsNew,
 				IsDeleted,
 				_id,
-				_blobHashIsNull ? "(null)" : _blobHash.ToString(),
+				_blobHashIsNull || _blobHash == null ? "(null)" : _blobHash.ToString(),
 				_timestamp);
 		}
 
