@@ -164,11 +164,15 @@ namespace Obrotro.Msam.AccessObjects.Tests
             for (int i = 0; i < Columns.Length; i++)
                 Columns[i].Upload(context, ids[Columns[i].Kind], new MemoryStream(Content(i, 100)));
 
-            ServerInsertHook hook = new ServerInsertHook(context);
-            hook.Inside = () =>
+            Action emptyAll = () =>
             {
                 foreach (Column column in Columns)
                     column.Empty(context, ids[column.Kind]);
+            };
+            ServerInsertHook hook = new ServerInsertHook(context);
+            hook.Inside = () =>
+            {
+                emptyAll();
                 throw new InvalidDataException("refused after emptying");
             };
             context.Add(Factory.CreateServer(Guid.NewGuid(), "rolled-back", false, false));
@@ -179,11 +183,7 @@ namespace Obrotro.Msam.AccessObjects.Tests
 
             context = ContextFactory.Create(name);
             hook = new ServerInsertHook(context);
-            hook.Inside = () =>
-            {
-                foreach (Column column in Columns)
-                    column.Empty(context, ids[column.Kind]);
-            };
+            hook.Inside = emptyAll;
             context.Add(Factory.CreateServer(Guid.NewGuid(), "saved", false, false));
             context.Save();
             foreach (Column column in Columns)
