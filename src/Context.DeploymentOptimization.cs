@@ -47,8 +47,8 @@ public partial class Context : ContextBase, IDisposable {
         /// database, so callers see pending inserts too.
         /// </summary>
         public DeploymentOptimizationCollection GetAll() {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -75,15 +75,15 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
         /// <summary>
         /// Returns null when no row has this ID; a pending, uninserted entity is not found here.
         /// </summary>
         public IDeploymentOptimization GetByPrimaryKey(System.Guid ID) {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -102,7 +102,7 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
     }

@@ -102,8 +102,8 @@ public partial class Context : ContextBase, IDisposable {
         /// list, so unsaved new cases are included.
         /// </summary>
         public EACaseCollection GetAll() {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -128,15 +128,15 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
         /// <summary>
         /// Yields null when no row matches; only the first row is read.
         /// </summary>
         public IEACase GetByPrimaryKey(System.Guid ID) {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -155,7 +155,7 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
         /// <summary>
@@ -163,8 +163,8 @@ public partial class Context : ContextBase, IDisposable {
         /// not merged in.
         /// </summary>
         public EACaseCollection GetByEARuleID(System.Guid EARuleID) {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -185,7 +185,7 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
     }

@@ -94,8 +94,8 @@ public partial class Context : ContextBase, IDisposable {
         /// avoid duplicates.
         /// </summary>
         public EAEntryPointCollection GetAll() {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -118,15 +118,15 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
         /// <summary>
         /// Yields null when no row matches this ID.
         /// </summary>
         public IEAEntryPoint GetByPrimaryKey(System.Guid ID) {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -145,7 +145,7 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
         /// <summary>
@@ -153,8 +153,8 @@ public partial class Context : ContextBase, IDisposable {
         /// included.
         /// </summary>
         public EAEntryPointCollection GetByEACodeModuleID(System.Guid EACodeModuleID) {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -175,7 +175,7 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
         /// <summary>
@@ -183,8 +183,8 @@ public partial class Context : ContextBase, IDisposable {
         /// empty collection when nothing matches.
         /// </summary>
         public EAEntryPointCollection GetByEAParameterPrimaryKey(System.Guid EAParameter_ID) {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -205,7 +205,7 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
     }

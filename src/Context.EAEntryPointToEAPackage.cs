@@ -157,12 +157,12 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public EAEntryPointEAParameterCollection GetAll()
             {
-                // shouldClose is true when the connection was already open. The connection is
+                // wasOpen is true when the connection was already open. The connection is
                 // opened here only when it was not, and the finally block closes it only in that
                 // case. This leaves a caller's open connection, and any transaction on it,
                 // untouched.
-                bool shouldClose = _context.Connection.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     _context.Connection.Open();
                 }
@@ -205,7 +205,7 @@ namespace Obrotro.Msam.AccessObjects
                 {
                     // This closes the connection only when this method opened it. This runs even
                     // when reading throws.
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         _context.Connection.Close();
                     }
@@ -218,8 +218,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public IEAEntryPointEAParameter GetByPrimaryKey(Guid ID)
             {
-                bool shouldClose = _context.Connection.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     _context.Connection.Open();
                 }
@@ -252,7 +252,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         _context.Connection.Close();
                     }
@@ -265,8 +265,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public EAEntryPointEAParameterCollection GetByEAEntryPointID(Guid EAEntryPointID)
             {
-                bool shouldClose = _context.Connection.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     _context.Connection.Open();
                 }
@@ -297,7 +297,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         _context.Connection.Close();
                     }
@@ -310,8 +310,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public EAEntryPointEAParameterCollection GetByEAParameterID(Guid EAParameterID)
             {
-                bool shouldClose = _context.Connection.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     _context.Connection.Open();
                 }
@@ -342,7 +342,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         _context.Connection.Close();
                     }
@@ -576,8 +576,8 @@ namespace Obrotro.Msam.AccessObjects
             public void EmptyData(Guid id)
             {
                 SqlConnection s = (SqlConnection) _context.Connection;
-                bool shouldClose = s.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = s.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     s.Open();
                 }
@@ -595,7 +595,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         s.Close();
                     }
@@ -607,8 +607,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public EAIconCollection GetAll()
             {
-                bool shouldClose = _context.Connection.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     _context.Connection.Open();
                 }
@@ -645,7 +645,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         _context.Connection.Close();
                     }
@@ -658,8 +658,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public IEAIcon GetByPrimaryKey(Guid ID)
             {
-                bool shouldClose = _context.Connection.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     _context.Connection.Open();
                 }
@@ -690,7 +690,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         _context.Connection.Close();
                     }
@@ -703,8 +703,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public EAIconCollection GetByEAPackageID(Guid EAPackageID)
             {
-                bool shouldClose = _context.Connection.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     _context.Connection.Open();
                 }
@@ -733,7 +733,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         _context.Connection.Close();
                     }
@@ -749,8 +749,8 @@ namespace Obrotro.Msam.AccessObjects
                 int WidthHeight,
                 int ColorDepth)
             {
-                bool shouldClose = _context.Connection.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     _context.Connection.Open();
                 }
@@ -790,7 +790,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         _context.Connection.Close();
                     }
@@ -988,8 +988,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public EAPackageCollection GetAll()
             {
-                bool shouldClose = _context.Connection.State == ConnectionState.Open;
-                if (!shouldClose)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                 {
                     _context.Connection.Open();
                 }
@@ -1026,7 +1026,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!shouldClose)
+                    if (!wasOpen)
                     {
                         _context.Connection.Close();
                     }

@@ -31,9 +31,9 @@ namespace Obrotro.Msam.AccessObjects
 				// The flag is true when the caller already opened the connection. In that case the
 				// method leaves it open, and otherwise it opens it here and closes it in the
 				// finally block. A connection the caller opened is never closed here.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -67,7 +67,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -86,9 +86,9 @@ namespace Obrotro.Msam.AccessObjects
 			{
 				// This follows the same connection rule as GetByPrimaryKey: the connection is
 				// opened and closed here only if it was closed on entry.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -121,7 +121,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -147,9 +147,9 @@ namespace Obrotro.Msam.AccessObjects
              int VersionRevision)
 			{
 				// This follows the same connection rule as GetByPrimaryKey.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -197,7 +197,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -216,9 +216,9 @@ namespace Obrotro.Msam.AccessObjects
 			{
 				// This follows the same connection rule as GetByPrimaryKey. An address with no
 				// packages gives an empty collection.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -249,7 +249,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -411,9 +411,9 @@ namespace Obrotro.Msam.AccessObjects
 			public EAPackageGroupingCollection GetAll()
 			{
 				// This follows the same connection rule as the lookups in EAPackageInner.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -451,7 +451,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -470,9 +470,9 @@ namespace Obrotro.Msam.AccessObjects
 			{
 				// This follows the same connection rule as the other lookups, and a missing key
 				// returns null.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -500,7 +500,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -706,9 +706,9 @@ namespace Obrotro.Msam.AccessObjects
 			{
 				// The connection rule matches the other lookups. Tracked entities that are not yet
 				// saved are merged in after the database rows.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -744,7 +744,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -762,9 +762,9 @@ namespace Obrotro.Msam.AccessObjects
              Guid ID)
 			{
 				// A missing key returns null.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -792,7 +792,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -810,9 +810,9 @@ namespace Obrotro.Msam.AccessObjects
              Guid EAPackageID)
 			{
 				// An output with no matching package ID gives an empty collection, never null.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -843,7 +843,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -1003,9 +1003,9 @@ namespace Obrotro.Msam.AccessObjects
 			{
 				// The connection rule matches the other lookups. Tracked entities of this type are
 				// merged into the result.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -1041,7 +1041,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -1058,9 +1058,9 @@ namespace Obrotro.Msam.AccessObjects
 			public IEAPackageOutputItem GetByPrimaryKey(
              Guid ID)
 			{
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -1088,7 +1088,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}
@@ -1106,9 +1106,9 @@ namespace Obrotro.Msam.AccessObjects
              Guid EAPackageOutputID)
 			{
 				// An output with no items gives an empty collection.
-				bool ownConnection = (_context.Connection.State == ConnectionState.Open);
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
 
-				if (!ownConnection)
+				if (!wasOpen)
 				{
 					_context.Connection.Open();
 				}
@@ -1139,7 +1139,7 @@ namespace Obrotro.Msam.AccessObjects
 				}
 				finally
 				{
-					if (!ownConnection)
+					if (!wasOpen)
 					{
 						_context.Connection.Close();
 					}

@@ -50,9 +50,9 @@ namespace Obrotro.Msam.AccessObjects
         {
                     // This is true when the connection was already open, and in that case this
                     // method leaves it open.
-                    bool newConnection = _context.Connection.State == ConnectionState.Open;
+                    bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if(!newConnection)
+            if(!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -85,7 +85,7 @@ namespace Obrotro.Msam.AccessObjects
             }
             finally
             {
-                if(!newConnection)
+                if(!wasOpen)
                 {
                     _context.Connection.Close();
                 }
@@ -100,9 +100,9 @@ namespace Obrotro.Msam.AccessObjects
         /// </summary>
         public IEAString GetSingleByEAPackageIDCultureResourceID(System.Guid EAPackageID,string Culture,string ResourceID)
         {
-                    bool newConnection = _context.Connection.State == ConnectionState.Open;
+                    bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if(!newConnection)
+            if(!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -143,7 +143,7 @@ namespace Obrotro.Msam.AccessObjects
             }
             finally
             {
-                if(!newConnection)
+                if(!wasOpen)
                 {
                     _context.Connection.Close();
                 }
@@ -158,9 +158,9 @@ namespace Obrotro.Msam.AccessObjects
         /// </summary>
         public IEAString GetSingleByEAPackageIDLanguageResourceID(System.Guid EAPackageID,string Language,string ResourceID)
         {
-                    bool newConnection = _context.Connection.State == ConnectionState.Open;
+                    bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if(!newConnection)
+            if(!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -197,7 +197,7 @@ namespace Obrotro.Msam.AccessObjects
             }
             finally
             {
-                if(!newConnection)
+                if(!wasOpen)
                 {
                     _context.Connection.Close();
                 }
@@ -213,9 +213,9 @@ namespace Obrotro.Msam.AccessObjects
         /// </summary>
         public EAStringCollection GetByEAPackageIDResourceID(System.Guid EAPackageID,string ResourceID)
         {
-                    bool newConnection = _context.Connection.State == ConnectionState.Open;
+                    bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if(!newConnection)
+            if(!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -248,7 +248,7 @@ namespace Obrotro.Msam.AccessObjects
             }
             finally
             {
-                if(!newConnection)
+                if(!wasOpen)
                 {
                     _context.Connection.Close();
                 }
@@ -263,9 +263,9 @@ namespace Obrotro.Msam.AccessObjects
         /// </summary>
         public IEAString GetSingleByEAPrerequisiteIDCultureResourceID(System.Guid EAPrerequisiteID,string Culture,string ResourceID)
         {
-                    bool newConnection = _context.Connection.State == ConnectionState.Open;
+                    bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if(!newConnection)
+            if(!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -302,7 +302,7 @@ namespace Obrotro.Msam.AccessObjects
             }
             finally
             {
-                if(!newConnection)
+                if(!wasOpen)
                 {
                     _context.Connection.Close();
                 }
@@ -317,9 +317,9 @@ namespace Obrotro.Msam.AccessObjects
         /// </summary>
         public IEAString GetSingleByEAPrerequisiteIDLanguageResourceID(System.Guid EAPrerequisiteID,string Language,string ResourceID)
         {
-                    bool newConnection = _context.Connection.State == ConnectionState.Open;
+                    bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if(!newConnection)
+            if(!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -356,7 +356,7 @@ namespace Obrotro.Msam.AccessObjects
             }
             finally
             {
-                if(!newConnection)
+                if(!wasOpen)
                 {
                     _context.Connection.Close();
                 }
@@ -372,9 +372,9 @@ namespace Obrotro.Msam.AccessObjects
         /// </summary>
         public EAStringCollection GetByEAPrerequisiteIDResourceID(System.Guid EAPrerequisiteID,string ResourceID)
         {
-                    bool newConnection = _context.Connection.State == ConnectionState.Open;
+                    bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if(!newConnection)
+            if(!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -407,7 +407,7 @@ namespace Obrotro.Msam.AccessObjects
             }
             finally
             {
-                if(!newConnection)
+                if(!wasOpen)
                 {
                     _context.Connection.Close();
                 }
@@ -783,9 +783,9 @@ namespace Obrotro.Msam.AccessObjects
             // This is true when the caller already had the connection open. Only in that case is
             // it left open afterwards, so a caller's open connection and transaction survive the
             // call.
-            bool newConnection = _context.Connection.State == ConnectionState.Open;
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if (!newConnection)
+            if (!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -824,7 +824,7 @@ namespace Obrotro.Msam.AccessObjects
             {
                 // This closes only a connection this method opened itself. It runs even when the
                 // query throws.
-                if (!newConnection)
+                if (!wasOpen)
                 {
                     _context.Connection.Close();
                 }
@@ -841,9 +841,9 @@ namespace Obrotro.Msam.AccessObjects
         /// </summary>
         public IEmailConfig GetByPrimaryKey(System.Guid ID)
         {
-            bool newConnection = _context.Connection.State == ConnectionState.Open;
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if (!newConnection)
+            if (!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -871,7 +871,7 @@ namespace Obrotro.Msam.AccessObjects
             }
             finally
             {
-                if(!newConnection)
+                if(!wasOpen)
                 {
                     _context.Connection.Close();
                 }
@@ -887,9 +887,9 @@ namespace Obrotro.Msam.AccessObjects
         /// </summary>
         public EmailConfigCollection GetByFarmSettingID(System.Guid FarmSettingID)
         {
-                    bool newConnection = _context.Connection.State == ConnectionState.Open;
+                    bool wasOpen = _context.Connection.State == ConnectionState.Open;
 
-            if(!newConnection)
+            if(!wasOpen)
             {
                 _context.Connection.Open();
             }
@@ -918,7 +918,7 @@ namespace Obrotro.Msam.AccessObjects
             }
             finally
             {
-                if(!newConnection)
+                if(!wasOpen)
                 {
                     _context.Connection.Close();
                 }

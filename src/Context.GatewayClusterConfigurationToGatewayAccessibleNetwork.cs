@@ -27,8 +27,8 @@ namespace Obrotro.Msam.AccessObjects
 				// If the connection is already open, a caller owns it and may have a transaction
 				// running, so this method joins it and leaves the connection open; otherwise it
 				// opens the connection and closes it again in the finally block.
-				bool includeTransaction = (_context.Connection.State == ConnectionState.Open);
-				if (!includeTransaction) { _context.Connection.Open(); }
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
+				if (!wasOpen) { _context.Connection.Open(); }
 
 				try
 				{
@@ -56,13 +56,13 @@ namespace Obrotro.Msam.AccessObjects
                         return col;
                     }
 				}
-				finally { if (!includeTransaction) { _context.Connection.Close(); } }
+				finally { if (!wasOpen) { _context.Connection.Close(); } }
 			}
 
 			public IGatewayClusterConfiguration GetByPrimaryKey(System.Guid ID)
 			{
-				bool includeTransaction = (_context.Connection.State == ConnectionState.Open);
-				if (!includeTransaction) { _context.Connection.Open(); }
+				bool wasOpen = (_context.Connection.State == ConnectionState.Open);
+				if (!wasOpen) { _context.Connection.Open(); }
 
 				try
 				{
@@ -80,7 +80,7 @@ namespace Obrotro.Msam.AccessObjects
                         return GatewayClusterConfigurationImpl.Create(_context, reader);
                     }
 				}
-				finally { if (!includeTransaction) { _context.Connection.Close(); } }
+				finally { if (!wasOpen) { _context.Connection.Close(); } }
 			}
 			#endregion
 
@@ -405,8 +405,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public GatewayIcaAccessControlCollection GetAll()
             {
-                bool includeTransaction = (_context.Connection.State == ConnectionState.Open);
-                if (!includeTransaction) { _context.Connection.Open(); }
+                bool wasOpen = (_context.Connection.State == ConnectionState.Open);
+                if (!wasOpen) { _context.Connection.Open(); }
 
                 try
                 {
@@ -429,13 +429,13 @@ namespace Obrotro.Msam.AccessObjects
                         return col;
                     }
                 }
-                finally { if (!includeTransaction) { _context.Connection.Close(); } }
+                finally { if (!wasOpen) { _context.Connection.Close(); } }
             }
 
             public IGatewayIcaAccessControl GetByPrimaryKey(System.Guid ID)
             {
-                bool includeTransaction = (_context.Connection.State == ConnectionState.Open);
-                if (!includeTransaction) { _context.Connection.Open(); }
+                bool wasOpen = (_context.Connection.State == ConnectionState.Open);
+                if (!wasOpen) { _context.Connection.Open(); }
 
                 try
                 {
@@ -452,7 +452,7 @@ namespace Obrotro.Msam.AccessObjects
                         return GatewayIcaAccessControlImpl.Create(_context, reader);
                     }
                 }
-                finally { if (!includeTransaction) { _context.Connection.Close(); } }
+                finally { if (!wasOpen) { _context.Connection.Close(); } }
             }
 
             /// <summary>
@@ -461,8 +461,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public GatewayIcaAccessControlCollection GetByGatewayClusterConfigurationID(System.Guid GatewayClusterConfigurationID)
             {
-                bool includeTransaction = (_context.Connection.State == ConnectionState.Open);
-                if (!includeTransaction) { _context.Connection.Open(); }
+                bool wasOpen = (_context.Connection.State == ConnectionState.Open);
+                if (!wasOpen) { _context.Connection.Open(); }
 
                 try
                 {
@@ -480,7 +480,7 @@ namespace Obrotro.Msam.AccessObjects
                         return col;
                     }
                 }
-                finally { if (!includeTransaction) { _context.Connection.Close(); } }
+                finally { if (!wasOpen) { _context.Connection.Close(); } }
             }
             #endregion
 
@@ -636,8 +636,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public IGatewayAccessibleNetwork GetByPrimaryKey(System.Guid ID)
             {
-                bool includeTransaction = (_context.Connection.State == ConnectionState.Open);
-                if (!includeTransaction) { _context.Connection.Open(); }
+                bool wasOpen = (_context.Connection.State == ConnectionState.Open);
+                if (!wasOpen) { _context.Connection.Open(); }
 
                 try
                 {
@@ -654,7 +654,7 @@ namespace Obrotro.Msam.AccessObjects
                         return GatewayAccessibleNetworkImpl.Create(_context, reader);
                     }
                 }
-                finally { if (!includeTransaction) { _context.Connection.Close(); } }
+                finally { if (!wasOpen) { _context.Connection.Close(); } }
             }
 
             /// <summary>
@@ -663,8 +663,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public GatewayAccessibleNetworkCollection GetByGatewayClusterConfigurationID(System.Guid GatewayClusterConfigurationID)
             {
-                bool includeTransaction = (_context.Connection.State == ConnectionState.Open);
-                if (!includeTransaction) { _context.Connection.Open(); }
+                bool wasOpen = (_context.Connection.State == ConnectionState.Open);
+                if (!wasOpen) { _context.Connection.Open(); }
 
                 try
                 {
@@ -682,7 +682,7 @@ namespace Obrotro.Msam.AccessObjects
                         return col;
                     }
                 }
-                finally { if (!includeTransaction) { _context.Connection.Close(); } }
+                finally { if (!wasOpen) { _context.Connection.Close(); } }
             }
             #endregion
 

@@ -61,11 +61,11 @@ namespace Obrotro.Msam.AccessObjects
 
             public PSFarmAddressTranslationCollection GetAll()
             {
-                // Despite its name, this flag is true when the connection was already open. The
+                // This flag is true when the connection was already open. The
                 // method opens the connection only if it was not, and closes it in finally only in
                 // that case, so a caller's open connection or transaction is left as found.
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -94,7 +94,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -105,8 +105,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public IPSFarmAddressTranslation GetByPrimaryKey(Guid ID)
             {
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -128,7 +128,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -139,8 +139,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public PSFarmAddressTranslationCollection GetByPSFarmID(Guid PSFarmID)
             {
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -161,7 +161,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -286,8 +286,8 @@ namespace Obrotro.Msam.AccessObjects
             {
                 // True means the connection was already open. See the open/close rule in the
                 // methods above.
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -312,7 +312,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -322,8 +322,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public IPSServer GetByPrimaryKey(Guid ID)
             {
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -343,7 +343,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -353,8 +353,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public PSServerCollection GetByPSFarmID(Guid PSFarmID)
             {
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -375,7 +375,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -529,8 +529,8 @@ namespace Obrotro.Msam.AccessObjects
 
             public RadiusProfileCollection GetAll()
             {
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -555,7 +555,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -565,8 +565,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public IRadiusProfile GetByPrimaryKey(Guid ID)
             {
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -586,7 +586,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -703,8 +703,8 @@ namespace Obrotro.Msam.AccessObjects
             public RadiusServerCollection GetAll()
             {
                 // True means already open. Open and close here only if it was not.
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -729,7 +729,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -739,8 +739,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public IRadiusServer GetByPrimaryKey(Guid ID)
             {
-                bool connectionClosed = _context.Connection.State == ConnectionState.Open;
-                if (!connectionClosed)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -760,7 +760,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!connectionClosed)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }

@@ -121,8 +121,8 @@ namespace Obrotro.Msam.AccessObjects
                 // Records whether the caller already had the connection open. The finally block
                 // only closes a connection this method opened, which leaves a caller's open
                 // connection and its transaction untouched.
-                bool flag = _context.Connection.State == ConnectionState.Open;
-                if (!flag)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -152,15 +152,15 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
 
             public IUserData GetByPrimaryKey(Guid ID)
             {
-                bool flag = _context.Connection.State == ConnectionState.Open;
-                if (!flag)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -180,7 +180,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -191,8 +191,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public UserDataCollection GetByUserSidResource(string UserSid, string Resource)
             {
-                bool flag = _context.Connection.State == ConnectionState.Open;
-                if (!flag)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -214,7 +214,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -225,8 +225,8 @@ namespace Obrotro.Msam.AccessObjects
             /// </summary>
             public UserDataCollection GetByUserSid(string UserSid)
             {
-                bool flag = _context.Connection.State == ConnectionState.Open;
-                if (!flag)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -245,7 +245,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -376,8 +376,8 @@ namespace Obrotro.Msam.AccessObjects
             {
                 // Opens the connection only when it is closed, and closes it afterwards only in
                 // that case.
-                bool flag = _context.Connection.State == ConnectionState.Open;
-                if (!flag)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -401,15 +401,15 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
 
             public IWebProxyGlobalConfig GetByPrimaryKey(Guid ID)
             {
-                bool flag = _context.Connection.State == ConnectionState.Open;
-                if (!flag)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -429,7 +429,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
@@ -576,8 +576,8 @@ namespace Obrotro.Msam.AccessObjects
             public WebProxyPackageCollection GetAll()
             {
                 // The connection is closed afterwards only if this call opened it.
-                bool flag = _context.Connection.State == ConnectionState.Open;
-                if (!flag)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -601,15 +601,15 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
 
             public IWebProxyPackage GetByPrimaryKey(Guid ID)
             {
-                bool flag = _context.Connection.State == ConnectionState.Open;
-                if (!flag)
+                bool wasOpen = _context.Connection.State == ConnectionState.Open;
+                if (!wasOpen)
                     _context.Connection.Open();
                 try
                 {
@@ -629,7 +629,7 @@ namespace Obrotro.Msam.AccessObjects
                 }
                 finally
                 {
-                    if (!flag)
+                    if (!wasOpen)
                         _context.Connection.Close();
                 }
             }
