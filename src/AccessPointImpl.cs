@@ -120,7 +120,7 @@ namespace Obrotro.Msam.AccessObjects
 
         public static AccessPointImpl Create(Context context, IDataReader reader)
         {
-            var oo = new AccessPointImpl(context, reader);
+            var newObj = new AccessPointImpl(context, reader);
 
             // When we make these objects, it may be because we did a query
             // that joins, not requests from base table.  So we need to see
@@ -132,12 +132,12 @@ namespace Obrotro.Msam.AccessObjects
             // new one and tossing it.  We could do it the other way, and
             // toss the old one, put this one in the context and return it,
             // but that would mean we would not keep the old objects alive.
-            var pp = (context == null) ? null :
-                (AccessPointImpl)context.ReplaceIfNeeded(oo);
+            var cached = (context == null) ? null :
+                (AccessPointImpl)context.ReplaceIfNeeded(newObj);
             // A null from ReplaceIfNeeded means the new object is the one to use. Otherwise the
             // instance already held by the context is returned, and the one just built is
             // discarded.
-            return (pp == null) ? oo : pp;
+            return (cached == null) ? newObj : cached;
         }
 
         /// <summary>Constructor for after DB fetch.</summary>
@@ -1336,7 +1336,7 @@ namespace Obrotro.Msam.AccessObjects
             // string value otherwise. The timestamp prints as the array's type name, not its bytes.
             return String.Format(
 				"IAccessPoint( IsDirty='{0}', IsNew='{1}', IsDeleted='{2}', ID='{3}', Name='{4}', Description='{5}', AccessMode='{6}', AutoLaunchHighestPriorityHomePageApp='{7}', EnableSmoothRoamingAtLogin='{8}', EnableSmoothRoamingReconnectViaButton='{9}', EnableSmoothRoamingDisconnectViaButton='{10}', SmoothRoamingReconnectViaButtonForDisconnectedSessionsOnly='{11}', EnableSmoothRoamingAtLogout='{12}', ClientDownloadIcaClient='{13}', AutomaticClientDownload='{14}', UseJavaPrivateCertificate='{15}', JavaPrivateCertificate='{16}', UseCustomCertificatePackage='{17}', CustomCertificatePackage='{18}', AllowCustomSound='{19}', SoundSettings='{20}', AllowCustomWindowColor='{21}', WindowColorSettings='{22}', AllowCustomWindowSize='{23}', WindowSizeSettings='{24}', WindowSizeWidth='{25}', WindowSizeHeight='{26}', WindowSizePercent='{27}', SequenceNumber='{28}', SequenceNumberEx='{29}', PasswordExpirationPromptDays='{30}', DomainConfigType='{31}', VpnClientTimeout='{32}', VpnClientTrafficTimeout='{33}', VpnClientMouseKeyboardTimeout='{34}', AdminSpecifiedDomain='{35}', AuthenticationMethod='{36}', GroupAuthorityType='{37}', AuthenticationProfileID='{38}', GroupAuthorityProfileID='{39}', EnablePassthroughActiveDirectoryCredentials='{40}', DefaultPassthroughActiveDirectoryDomain='{41}', ShareAuthorizerAndAuthenticatorPassword='{42}', AllowExternalAccess='{43}', timestamp='{44}' )",
-                IsDirty, IsNew, IsDeleted, _id, _name, _descriptionIsNull || _description == null ? ((string)"(null)") : ((string)_description.ToString()), _accessMode, _autoLaunchHighestPriorityHomePageApp, _enableSmoothRoamingAtLogin, _enableSmoothRoamingReconnectViaButton, _enableSmoothRoamingDisconnectViaButton, _smoothRoamingReconnectViaButtonForDisconnectedSessionsOnly, _enableSmoothRoamingAtLogout, _clientDownloadIcaClient, _automaticClientDownload, _useJavaPrivateCertificate, _javaPrivateCertificate, _useCustomCertificatePackage, _customCertificatePackage, _allowCustomSound, _soundSettings, _allowCustomWindowColor, _windowColorSettings, _allowCustomWindowSize, _windowSizeSettings, _windowSizeWidth, _windowSizeHeight, _windowSizePercent, _sequenceNumber, _sequenceNumberEx, _passwordExpirationPromptDays, _domainConfigType, _vpnClientTimeout, _vpnClientTrafficTimeout, _vpnClientMouseKeyboardTimeout, _adminSpecifiedDomainIsNull || _adminSpecifiedDomain == null ? ((string)"(null)") : ((string)_adminSpecifiedDomain.ToString()), _authenticationMethod, _groupAuthorityType, _authenticationProfileID, _groupAuthorityProfileID, _enablePassthroughActiveDirectoryCredentials, _defaultPassthroughActiveDirectoryDomain, _shareAuthorizerAndAuthenticatorPassword, _allowExternalAccess, _timestamp);
+                IsDirty, IsNew, IsDeleted, _id, _name, _descriptionIsNull || _description == null ? "(null)" : _description.ToString(), _accessMode, _autoLaunchHighestPriorityHomePageApp, _enableSmoothRoamingAtLogin, _enableSmoothRoamingReconnectViaButton, _enableSmoothRoamingDisconnectViaButton, _smoothRoamingReconnectViaButtonForDisconnectedSessionsOnly, _enableSmoothRoamingAtLogout, _clientDownloadIcaClient, _automaticClientDownload, _useJavaPrivateCertificate, _javaPrivateCertificate, _useCustomCertificatePackage, _customCertificatePackage, _allowCustomSound, _soundSettings, _allowCustomWindowColor, _windowColorSettings, _allowCustomWindowSize, _windowSizeSettings, _windowSizeWidth, _windowSizeHeight, _windowSizePercent, _sequenceNumber, _sequenceNumberEx, _passwordExpirationPromptDays, _domainConfigType, _vpnClientTimeout, _vpnClientTrafficTimeout, _vpnClientMouseKeyboardTimeout, _adminSpecifiedDomainIsNull || _adminSpecifiedDomain == null ? "(null)" : _adminSpecifiedDomain.ToString(), _authenticationMethod, _groupAuthorityType, _authenticationProfileID, _groupAuthorityProfileID, _enablePassthroughActiveDirectoryCredentials, _defaultPassthroughActiveDirectoryDomain, _shareAuthorizerAndAuthenticatorPassword, _allowExternalAccess, _timestamp);
 		}
         #endregion
 
@@ -1391,9 +1391,9 @@ namespace Obrotro.Msam.AccessObjects
         {
             // Only another AccessPointPrimaryKeyImpl can be compared with this one. Any other
             // type, or null, throws ArgumentException.
-            AccessPointPrimaryKeyImpl me =
+            AccessPointPrimaryKeyImpl pk =
                 o as AccessPointPrimaryKeyImpl;
-            if (me == null)
+            if (pk == null)
             {
                 throw new ArgumentException(
                     "bad parameter passed to AccessPointPrimaryKeyImpl.CompareTo", "o");
@@ -1401,7 +1401,7 @@ namespace Obrotro.Msam.AccessObjects
             int rc = 0;
             // Ordering follows Guid.CompareTo on the single ID field, so keys sort the same way
             // their IDs do.
-            rc = _id.CompareTo(me._id);
+            rc = _id.CompareTo(pk._id);
             return rc;
         }
 

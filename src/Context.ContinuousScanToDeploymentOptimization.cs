@@ -126,7 +126,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoUpdate(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IContinuousScanExpression typedEnt = ((IContinuousScanExpression)(ent));
-				SqlCommand cmd = new SqlCommand(_updateSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_updateSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// ExpressionID
 				SqlParameter param_ExpressionID = new SqlParameter("@@p0", System.Data.SqlDbType.UniqueIdentifier);
@@ -152,7 +152,7 @@ namespace Obrotro.Msam.AccessObjects
 				// exactly one means the ID and Timestamp pair no longer matches a row, so the save
 				// is rejected as an optimistic collision rather than silently overwriting another
 				// writer's change.
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -166,7 +166,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoInsert(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IContinuousScanExpression typedEnt = ((IContinuousScanExpression)(ent));
-				SqlCommand cmd = new SqlCommand(_insertSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_insertSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// ID
 				SqlParameter param_ID = new SqlParameter("@@p0", System.Data.SqlDbType.UniqueIdentifier);
@@ -186,7 +186,7 @@ namespace Obrotro.Msam.AccessObjects
 				cmd.Parameters.Add(param_Rank);
 				// A result of 0, for example when the procedure skips a duplicate ID, is reported
 				// as a collision.
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -199,7 +199,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoDelete(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IContinuousScanExpression typedEnt = ((IContinuousScanExpression)(ent));
-				SqlCommand cmd = new SqlCommand(_deleteSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_deleteSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// ID
 				SqlParameter param_ID = new SqlParameter("@@p0", System.Data.SqlDbType.UniqueIdentifier);
@@ -209,7 +209,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter param_Timestamp = new SqlParameter("@@p1", System.Data.SqlDbType.Binary, 8);
 				param_Timestamp.Value = typedEnt.Timestamp;
 				cmd.Parameters.Add(param_Timestamp);
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -359,7 +359,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoUpdate(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IContinuousScanExpressionHeader typedEnt = ((IContinuousScanExpressionHeader)(ent));
-				SqlCommand cmd = new SqlCommand(_updateSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_updateSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// Name
 				SqlParameter param_Name = new SqlParameter("@@p0", System.Data.SqlDbType.NVarChar);
@@ -384,7 +384,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter param_Timestamp = new SqlParameter("@@p3", System.Data.SqlDbType.Binary, 8);
 				param_Timestamp.Value = typedEnt.Timestamp;
 				cmd.Parameters.Add(param_Timestamp);
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -393,7 +393,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoInsert(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IContinuousScanExpressionHeader typedEnt = ((IContinuousScanExpressionHeader)(ent));
-				SqlCommand cmd = new SqlCommand(_insertSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_insertSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// ID
 				SqlParameter param_ID = new SqlParameter("@@p0", System.Data.SqlDbType.UniqueIdentifier);
@@ -413,7 +413,7 @@ namespace Obrotro.Msam.AccessObjects
 					param_Description.Value = typedEnt.Description;
 				}
 				cmd.Parameters.Add(param_Description);
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -422,7 +422,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoDelete(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IContinuousScanExpressionHeader typedEnt = ((IContinuousScanExpressionHeader)(ent));
-				SqlCommand cmd = new SqlCommand(_deleteSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_deleteSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// ID
 				SqlParameter param_ID = new SqlParameter("@@p0", System.Data.SqlDbType.UniqueIdentifier);
@@ -432,7 +432,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter param_Timestamp = new SqlParameter("@@p1", System.Data.SqlDbType.Binary, 8);
 				param_Timestamp.Value = typedEnt.Timestamp;
 				cmd.Parameters.Add(param_Timestamp);
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -572,7 +572,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoUpdate(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IContinuousScansInExpression typedEnt = ((IContinuousScansInExpression)(ent));
-				SqlCommand cmd = new SqlCommand(_updateSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_updateSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// RefCount
 				SqlParameter param_RefCount = new SqlParameter("@@p0", System.Data.SqlDbType.Int);
@@ -586,7 +586,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter param_Timestamp = new SqlParameter("@@p2", System.Data.SqlDbType.Binary, 8);
 				param_Timestamp.Value = typedEnt.Timestamp;
 				cmd.Parameters.Add(param_Timestamp);
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -595,7 +595,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoInsert(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IContinuousScansInExpression typedEnt = ((IContinuousScansInExpression)(ent));
-				SqlCommand cmd = new SqlCommand(_insertSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_insertSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// ID
 				SqlParameter param_ID = new SqlParameter("@@p0", System.Data.SqlDbType.UniqueIdentifier);
@@ -605,7 +605,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter param_RefCount = new SqlParameter("@@p1", System.Data.SqlDbType.Int);
 				param_RefCount.Value = typedEnt.RefCount;
 				cmd.Parameters.Add(param_RefCount);
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -614,7 +614,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoDelete(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IContinuousScansInExpression typedEnt = ((IContinuousScansInExpression)(ent));
-				SqlCommand cmd = new SqlCommand(_deleteSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_deleteSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// ID
 				SqlParameter param_ID = new SqlParameter("@@p0", System.Data.SqlDbType.UniqueIdentifier);
@@ -624,7 +624,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter param_Timestamp = new SqlParameter("@@p1", System.Data.SqlDbType.Binary, 8);
 				param_Timestamp.Value = typedEnt.Timestamp;
 				cmd.Parameters.Add(param_Timestamp);
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -753,7 +753,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoUpdate(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IDeploymentOptimization typedEnt = ((IDeploymentOptimization)(ent));
-				SqlCommand cmd = new SqlCommand(_updateSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_updateSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// SchedulerInterval
 				SqlParameter param_SchedulerInterval = new SqlParameter("@@p0", System.Data.SqlDbType.Int);
@@ -779,7 +779,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter param_Timestamp = new SqlParameter("@@p5", System.Data.SqlDbType.Binary, 8);
 				param_Timestamp.Value = typedEnt.Timestamp;
 				cmd.Parameters.Add(param_Timestamp);
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}
@@ -792,7 +792,7 @@ namespace Obrotro.Msam.AccessObjects
 			public override void DoInsert(Obrotro.AccessObjects.DBEntity ent)
 			{
 				IDeploymentOptimization typedEnt = ((IDeploymentOptimization)(ent));
-				SqlCommand cmd = new SqlCommand(_insertSql, ((Context)(_context)).SqlConnection, ((Context)(_context)).SqlTransaction);
+				SqlCommand cmd = new SqlCommand(_insertSql, _context.SqlConnection, _context.SqlTransaction);
 				cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				// ID
 				SqlParameter param_ID = new SqlParameter("@@p0", System.Data.SqlDbType.UniqueIdentifier);
@@ -814,7 +814,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter param_ReconfigureVersion = new SqlParameter("@@p4", System.Data.SqlDbType.Int);
 				param_ReconfigureVersion.Value = typedEnt.ReconfigureVersion;
 				cmd.Parameters.Add(param_ReconfigureVersion);
-				if (((int)((int)(cmd.ExecuteScalar()))) != 1)
+				if (((int)(cmd.ExecuteScalar())) != 1)
 				{
 					throw(new Obrotro.AccessObjects.ConcurrencyException("Optimistic collision", null, ent));
 				}

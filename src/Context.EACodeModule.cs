@@ -133,16 +133,16 @@ public partial class Context : ContextBase, IDisposable {
         }
 
         /// <summary>
-        /// Copies the whole source stream into the row's Data in 16,000-byte chunks (0x3e80);
+        /// Copies the whole source stream into the row's Data in 16,000-byte chunks;
         /// FileMode.Create opens the stream to write new content.
         /// </summary>
         public void UploadData(System.Guid id, Stream stream) {
             Stream fs = OpenDataStream(id, FileMode.Create, FileAccess.Write);
             try {
-                byte[] Buffer = new byte[0x3e80];
-                int BytesRead;
-                while ((BytesRead = stream.Read(Buffer, 0, Buffer.Length)) != 0) {
-                    fs.Write(Buffer, 0, BytesRead);
+                byte[] buffer = new byte[16000];
+                int bytesRead;
+                while ((bytesRead = stream.Read(buffer, 0, buffer.Length)) != 0) {
+                    fs.Write(buffer, 0, bytesRead);
                 }
             } finally {
                 // The stream is closed after the loop ends, or when an exception ends the copy.
@@ -156,10 +156,10 @@ public partial class Context : ContextBase, IDisposable {
         public void DownloadData(System.Guid id, Stream stream) {
             Stream fs = OpenDataStream(id, FileMode.Open, FileAccess.Read);
             try {
-                byte[] Buffer = new byte[0x3e80];
-                int BytesRead;
-                while ((BytesRead = fs.Read(Buffer, 0, Buffer.Length)) != 0) {
-                    stream.Write(Buffer, 0, BytesRead);
+                byte[] buffer = new byte[16000];
+                int bytesRead;
+                while ((bytesRead = fs.Read(buffer, 0, buffer.Length)) != 0) {
+                    stream.Write(buffer, 0, bytesRead);
                 }
             } finally {
                 fs.Close();
@@ -173,8 +173,8 @@ public partial class Context : ContextBase, IDisposable {
         public void EmptyData(Guid id) 
         {
             SqlConnection localCon = (SqlConnection)_context.Connection;
-            bool wasClosed = localCon.State == ConnectionState.Open;
-            if (!wasClosed) localCon.Open();
+            bool wasOpen = localCon.State == ConnectionState.Open;
+            if (!wasOpen) localCon.Open();
             try {
                 // This statement runs in the context transaction, if one is open, and does not
                 // check or change the timestamp.
@@ -183,7 +183,7 @@ public partial class Context : ContextBase, IDisposable {
                 p.Value = id;
                 cd.ExecuteNonQuery();
             } finally {
-                if (!wasClosed) localCon.Close();
+                if (!wasOpen) localCon.Close();
             }
         }
         /// <summary>
@@ -191,8 +191,8 @@ public partial class Context : ContextBase, IDisposable {
         /// no module is listed twice.
         /// </summary>
         public EACodeModuleCollection GetAll() {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -215,15 +215,15 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
         /// <summary>
         /// Yields null when no module has this ID.
         /// </summary>
         public IEACodeModule GetByPrimaryKey(System.Guid ID) {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -242,15 +242,15 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
         /// <summary>
         /// Returns only stored modules with this EAPackageID; pending entities are not merged in.
         /// </summary>
         public EACodeModuleCollection GetByEAPackageID(System.Guid EAPackageID) {
-            bool wasClosed = _context.Connection.State == ConnectionState.Open;
-            if (!wasClosed) _context.Connection.Open();
+            bool wasOpen = _context.Connection.State == ConnectionState.Open;
+            if (!wasOpen) _context.Connection.Open();
             try {
                 
 
@@ -271,7 +271,7 @@ public partial class Context : ContextBase, IDisposable {
                     return rc;
                 }
             } finally {
-                if (!wasClosed) _context.Connection.Close();
+                if (!wasOpen) _context.Connection.Close();
             }
         }
 

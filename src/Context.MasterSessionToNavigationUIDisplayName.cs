@@ -104,11 +104,11 @@ namespace Obrotro.Msam.AccessObjects
                 bool isOpen = conn.State == System.Data.ConnectionState.Open;
                 if(!isOpen) conn.Open();
                 try {
-                    using(System.Data.SqlClient.SqlCommand getCommand = new System.Data.SqlClient.SqlCommand("update MasterSession set SystemData=null, SystemDataHash=null where ID=@id", (System.Data.SqlClient.SqlConnection) conn, _context.SqlTransaction)) {
+                    using(System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("update MasterSession set SystemData=null, SystemDataHash=null where ID=@id", (System.Data.SqlClient.SqlConnection) conn, _context.SqlTransaction)) {
                         System.Data.SqlClient.SqlParameter p;
-                        p = (System.Data.SqlClient.SqlParameter) getCommand.Parameters.Add("@id", System.Data.SqlDbType.UniqueIdentifier);
+                        p = cmd.Parameters.Add("@id", System.Data.SqlDbType.UniqueIdentifier);
                         p.Value = id;
-                        getCommand.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                 } finally {
                     if (!isOpen) conn.Close();
@@ -162,11 +162,11 @@ namespace Obrotro.Msam.AccessObjects
                 bool isOpen = conn.State == System.Data.ConnectionState.Open;
                 if(!isOpen) conn.Open();
                 try {
-                    using(System.Data.SqlClient.SqlCommand getCommand = new System.Data.SqlClient.SqlCommand("update MasterSession set DynamicData=null, DynamicDataHash=null where ID=@id", (System.Data.SqlClient.SqlConnection) conn, _context.SqlTransaction)) {
+                    using(System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("update MasterSession set DynamicData=null, DynamicDataHash=null where ID=@id", (System.Data.SqlClient.SqlConnection) conn, _context.SqlTransaction)) {
                         System.Data.SqlClient.SqlParameter p;
-                        p = (System.Data.SqlClient.SqlParameter) getCommand.Parameters.Add("@id", System.Data.SqlDbType.UniqueIdentifier);
+                        p = cmd.Parameters.Add("@id", System.Data.SqlDbType.UniqueIdentifier);
                         p.Value = id;
-                        getCommand.ExecuteNonQuery();
+                        cmd.ExecuteNonQuery();
                     }
                 } finally {
                     if (!isOpen) conn.Close();

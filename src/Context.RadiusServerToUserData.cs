@@ -123,7 +123,7 @@ namespace Obrotro.Msam.AccessObjects
 				// The procedure must return a single integer that is the affected-row count. Any
 				// value other than 1 means the ID and Timestamp pair no longer matched a row, and
 				// it is reported as ConcurrencyException rather than a silent no-op.
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -148,7 +148,7 @@ namespace Obrotro.Msam.AccessObjects
 				// Insert carries no Timestamp, yet a count other than 1 still raises
 				// ConcurrencyException. A rejected insert therefore surfaces the same way as a
 				// lost update.
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -164,7 +164,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @Timestamp = new SqlParameter("@@p1", SqlDbType.Binary, 8);
 				@Timestamp.Value = entx.Timestamp;
 				cmd.Parameters.Add(@Timestamp);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -295,7 +295,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @Timestamp = new SqlParameter("@@p3", SqlDbType.Binary, 8);
 				@Timestamp.Value = entx.Timestamp;
 				cmd.Parameters.Add(@Timestamp);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -314,7 +314,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @AppliedDate = new SqlParameter("@@p2", SqlDbType.DateTime);
 				@AppliedDate.Value = entx.AppliedDate;
 				cmd.Parameters.Add(@AppliedDate);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -330,7 +330,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @Timestamp = new SqlParameter("@@p1", SqlDbType.Binary, 8);
 				@Timestamp.Value = entx.Timestamp;
 				cmd.Parameters.Add(@Timestamp);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -460,7 +460,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @Timestamp = new SqlParameter("@@p4", SqlDbType.Binary, 8);
 				@Timestamp.Value = entx.Timestamp;
 				cmd.Parameters.Add(@Timestamp);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -482,7 +482,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @OrderNumber = new SqlParameter("@@p3", SqlDbType.Int);
 				@OrderNumber.Value = entx.OrderNumber;
 				cmd.Parameters.Add(@OrderNumber);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -498,7 +498,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @Timestamp = new SqlParameter("@@p1", SqlDbType.Binary, 8);
 				@Timestamp.Value = entx.Timestamp;
 				cmd.Parameters.Add(@Timestamp);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -666,7 +666,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @Timestamp = new SqlParameter("@@p4", SqlDbType.Binary, 8);
 				@Timestamp.Value = entx.Timestamp;
 				cmd.Parameters.Add(@Timestamp);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -688,7 +688,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @IsActivationServer = new SqlParameter("@@p3", SqlDbType.Bit);
 				@IsActivationServer.Value = entx.IsActivationServer;
 				cmd.Parameters.Add(@IsActivationServer);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}
@@ -704,7 +704,7 @@ namespace Obrotro.Msam.AccessObjects
 				SqlParameter @Timestamp = new SqlParameter("@@p1", SqlDbType.Binary, 8);
 				@Timestamp.Value = entx.Timestamp;
 				cmd.Parameters.Add(@Timestamp);
-				if ((int)(int)cmd.ExecuteScalar() != 1)
+				if ((int)cmd.ExecuteScalar() != 1)
 				{
 					throw new ConcurrencyException("Optimistic collision", null, ent);
 				}

@@ -5,8 +5,8 @@ using Obrotro.AccessObjects;
 namespace Obrotro.Msam.AccessObjects
 {
 	/// <summary>
-	/// Typed collection of farm settings on top of SortedCollectionBase. It reports every insertion
-	/// through the internal Added event.
+	/// Typed collection of farm settings on top of SortedCollectionBase. It reports every
+	/// FarmSettingImpl inserted through the internal Added event.
 	/// </summary>
 	public class FarmSettingCollection:SortedCollectionBase
 	{
@@ -76,15 +76,15 @@ namespace Obrotro.Msam.AccessObjects
 		}
 
 		internal delegate void FarmSettingAddedDelegate(FarmSettingImpl table);
-		private FarmSettingAddedDelegate ai = null;
+		private FarmSettingAddedDelegate _added = null;
 		internal event FarmSettingAddedDelegate Added
 		{
 			add {
-				ai += value;
+				_added += value;
 			}
 
 			remove {
-				ai -= value;
+				_added -= value;
 			}
 		}
 
@@ -93,8 +93,8 @@ namespace Obrotro.Msam.AccessObjects
 		/// </summary>
 		internal void DoAdded(FarmSettingImpl table)
 		{
-			if (ai != null)
-				ai(table);
+			if (_added != null)
+				_added(table);
 		}
 
 		void RemoveAt(int index) {}

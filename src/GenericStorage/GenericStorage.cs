@@ -68,10 +68,9 @@ namespace Obrotro.Msam.AccessObjects.GenericStorage
 
 		public GenericStorageItem CreateItem(string key, params object[] objs)
 		{
-			HybridDictionary hd = _keyValueMap as HybridDictionary;
 			// Duplicate keys are rejected before any data row is created, so a failed call leaves
 			// nothing behind.
-			if (hd.Contains( key ))
+			if (_keyValueMap.Contains( key ))
 				__error.Argument( "already contains the key '" + key + "'" );
 
 			IGenericStorageData igsd = Factory.CreateGenericStorageData(Guid.NewGuid(), key, new byte[0] );
