@@ -531,7 +531,7 @@ namespace Obrotro.Msam.AccessObjects
 				cmd.Parameters.Add(param4);
 
 				// The 8-byte row version makes this update succeed only against the row as loaded.
-				// The procedure then returns 0 and a collision is raised.
+				// Otherwise the procedure returns 0 and a collision is raised.
 				System.Data.SqlClient.SqlParameter param5 = new System.Data.SqlClient.SqlParameter("@@p5", System.Data.SqlDbType.Binary, 8);
 				param5.Value = obj.Timestamp;
 				cmd.Parameters.Add(param5);

@@ -324,7 +324,7 @@ namespace Obrotro.Msam.AccessObjects
                 SqlParameter parProtocol = new SqlParameter("@@p5", SqlDbType.Int);
                 parProtocol.Value = pu.Protocol;
 				cmd.Parameters.Add(parProtocol);
-                // The ID and timestamp come last here but first in the insert. The positions have
+                // The ID and timestamp come last here; the insert sends the ID first. The positions have
                 // to match the stored procedure's parameter order.
                 SqlParameter parID = new SqlParameter("@@p6", SqlDbType.UniqueIdentifier);
                 parID.Value = pu.ID;

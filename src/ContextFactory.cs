@@ -10,8 +10,8 @@ namespace Obrotro.Msam.AccessObjects
         }
 
         /// <summary>
-        /// Hands out a pooled context; return it with ContextPool.ReleaseContext so it can be
-        /// reused.
+        /// Hands out a pooled context; Dispose returns it through ContextPool.ReleaseContext so it
+        /// can be reused.
         /// </summary>
         public static Context Create(string contextName)
         {

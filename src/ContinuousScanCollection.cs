@@ -6,8 +6,8 @@ using Obrotro.AccessObjects;
 namespace Obrotro.Msam.AccessObjects
 {
     /// <summary>
-    /// Typed collection of IContinuousScan that raises Added for every item inserted, so a parent
-    /// can set the child's links.
+    /// Typed collection of IContinuousScan that raises Added for every ContinuousScanImpl
+    /// inserted, so a parent can set the child's links.
     /// </summary>
     public class ContinuousScanCollection : SortedCollectionBase {
 
@@ -105,8 +105,7 @@ namespace Obrotro.Msam.AccessObjects
         }
         
         /// <summary>
-        /// Hides the public Clear with a private one that does nothing; calls made through the base
-        /// type still reach the base method.
+        /// Does nothing, and does not hide the public base Clear from callers.
         /// </summary>
         private void Clear() {
         }

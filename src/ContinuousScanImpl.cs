@@ -209,7 +209,7 @@ namespace Obrotro.Msam.AccessObjects
         }
 
 		/// <summary>
-		/// Gets or sets if the Checksum property is null or not.  Setting the IsNull value to false has no effect.
+		/// Gets or sets if the Checksum property is null or not.  Setting the IsNull value to false throws ArgumentException.
 		/// </summary>
         public bool ChecksumIsNull {
             get { return _checksumIsNull; }
@@ -239,7 +239,7 @@ namespace Obrotro.Msam.AccessObjects
         }
 
 		/// <summary>
-		/// Gets or sets if the FileScanEffectiveDate property is null or not.  Setting the IsNull value to false has no effect.
+		/// Gets or sets if the FileScanEffectiveDate property is null or not.  Setting the IsNull value to false throws ArgumentException.
 		/// </summary>
         public bool FileScanEffectiveDateIsNull {
             get { return _fileScanEffectiveDateIsNull; }
@@ -266,7 +266,7 @@ namespace Obrotro.Msam.AccessObjects
         }
 
 		/// <summary>
-		/// Gets or sets if the RegistryType property is null or not.  Setting the IsNull value to false has no effect.
+		/// Gets or sets if the RegistryType property is null or not.  Setting the IsNull value to false throws ArgumentException.
 		/// </summary>
         public bool RegistryTypeIsNull {
             get { return _registryTypeIsNull; }
@@ -293,7 +293,7 @@ namespace Obrotro.Msam.AccessObjects
         }
 
 		/// <summary>
-		/// Gets or sets if the RegistryEntryName property is null or not.  Setting the IsNull value to false has no effect.
+		/// Gets or sets if the RegistryEntryName property is null or not.  Setting the IsNull value to false throws ArgumentException.
 		/// </summary>
         public bool RegistryEntryNameIsNull {
             get { return _registryEntryNameIsNull; }
@@ -320,7 +320,7 @@ namespace Obrotro.Msam.AccessObjects
         }
 
 		/// <summary>
-		/// Gets or sets if the RegistryEntryValue property is null or not.  Setting the IsNull value to false has no effect.
+		/// Gets or sets if the RegistryEntryValue property is null or not.  Setting the IsNull value to false throws ArgumentException.
 		/// </summary>
         public bool RegistryEntryValueIsNull {
             get { return _registryEntryValueIsNull; }
@@ -458,7 +458,7 @@ namespace Obrotro.Msam.AccessObjects
 			
 			// this line pulls the Context from the parent up to all of it's children
 			// recursively.  The child class becomes responsible for doing the save
-			DBEntity.PropagateContext((DBEntity)this, child);
+			DBEntity.PropagateContext(this, child);
 		}
 
         #endregion

@@ -203,7 +203,7 @@ namespace Obrotro.Msam.AccessObjects
 		}
 
 		/// <summary>
-		/// Farm setting with sixteen Boolean flags after the name, almost all of them logging
+		/// Farm setting with fifteen Boolean flags after the name, almost all of them logging
 		/// switches. Their position is the only thing tying each flag to its meaning. These records
 		/// are the items stored in FarmSettingCollection.
 		/// </summary>
@@ -227,7 +227,7 @@ namespace Obrotro.Msam.AccessObjects
 		}
 
 		/// <summary>
-		/// Cluster configuration with twenty-five arguments. The three DNS server strings and the
+		/// Cluster configuration with twenty-six arguments. The three DNS server strings and the
 		/// SNMP strings sit next to each other, so reordering them still compiles. SnmpPort and the
 		/// syslog values are not validated.
 		/// </summary>

@@ -3,10 +3,6 @@ using System;
 namespace Obrotro.Msam.AccessObjects
 {
 	/// <summary>
-	/// Raised after a file type association is inserted into a collection.
-	/// </summary>
-
-	/// <summary>
 	/// Summary description for FileTypeAssociationCollection.
 	/// </summary>
 	public class FileTypeAssociationCollection : Obrotro.AccessObjects.SortedCollectionBase
@@ -69,8 +65,8 @@ namespace Obrotro.Msam.AccessObjects
 		}
 
 		/// <summary>
-		/// This private member hides the public base member of the same name from callers that use
-		/// this collection type.
+		/// This private member does not hide the public base member of the same name from callers
+		/// that use this collection type.
 		/// </summary>
 		private void RemoveAt(int index)
 		{

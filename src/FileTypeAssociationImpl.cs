@@ -270,8 +270,8 @@ namespace Obrotro.Msam.AccessObjects
 	}
 
 	/// <summary>
-	/// Key made of the ID only. Equals and CompareTo throw ArgumentException for null or a foreign
-	/// type.
+	/// Key made of the ID only. CompareTo throws ArgumentException for null or a foreign type;
+	/// Equals returns false.
 	/// </summary>
 	internal class FileTypeAssociationPrimaryKeyImpl: IComparable
 	{

@@ -68,7 +68,7 @@ namespace Obrotro.Msam.AccessObjects
 		}
 
 		/// <summary>
-		/// These private empty members hide the public base members with the same names from
+		/// These private empty members do not hide the public base members with the same names from
 		/// callers that use this collection type.
 		/// </summary>
 		private void RemoveAt(int index)

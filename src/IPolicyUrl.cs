@@ -15,7 +15,7 @@ namespace Obrotro.Msam.AccessObjects
         Guid PolicyUrlResourceGroupID { get; }
         string Url { get; set; }
         /// <summary>
-        /// Read-only, unlike the other Guid links on this record.
+        /// Read-only, like the other Guid links on this record.
         /// </summary>
         Guid ApplicationType { get; }
         string WebsiteAuthenticationType { get; set; }

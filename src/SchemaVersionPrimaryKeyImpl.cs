@@ -21,7 +21,7 @@ namespace Obrotro.Msam.AccessObjects
     }
 
     /// <summary>
-    /// Compares by ID only. A null or non-matching argument throws ArgumentException rather than
+    /// Compares by ID only. A null or foreign argument throws ArgumentException rather than
     /// returning nonzero.
     /// </summary>
     public int CompareTo(object o)
@@ -47,7 +47,7 @@ namespace Obrotro.Msam.AccessObjects
     }
 
     /// <summary>
-    /// Equals can throw through CompareTo when given an object of another type.
+    /// Equals returns false for null or a foreign type.
     /// </summary>
     public override bool Equals(object o)
     {

@@ -46,7 +46,7 @@ namespace Obrotro.Msam.AccessObjects
     }
 
     /// <summary>
-    /// Equals shares CompareTo's behaviour: it throws on objects of other types.
+    /// Equals returns false for null or a foreign type.
     /// </summary>
     public override bool Equals(object o)
     {

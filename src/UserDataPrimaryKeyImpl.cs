@@ -46,7 +46,7 @@ namespace Obrotro.Msam.AccessObjects
     }
 
     /// <summary>
-    /// Equals relies on CompareTo, so it also throws for other types.
+    /// Equals returns false for null or a foreign type.
     /// </summary>
     public override bool Equals(object o)
     {

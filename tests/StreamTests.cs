@@ -9,7 +9,7 @@ namespace Obrotro.Msam.AccessObjects.Tests
 {
     /// <summary>
     /// The eight binary columns that are read and written as streams through their data objects,
-    /// with the SHA-1 of the bytes kept in the hash column beside them (issue 7).
+    /// with the SHA-1 of the bytes kept in the hash column beside them.
     /// </summary>
     public class StreamTests
     {
